@@ -1,0 +1,259 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Data;
+using System.Data.SqlClient;
+using System.Net;
+using System.Net.Sockets;
+using System.Data.SQLite;
+
+using System.Threading;
+
+
+namespace CommonClass
+{
+    public class SocketServer
+    {
+        string socketServerCfgFileName = string.Empty;
+        private Socket listenSocket;
+        private bool socketListenFlg = true;
+        private ManualResetEvent MR_SocketAccept = new ManualResetEvent(false);
+
+        public event EventHandler<myEventArgs> eventClientConnected;
+        public event EventHandler<myEventArgs> eventClientDisconnected;
+        public event EventHandler<myEventArgs> eventRecieveDataFromClient;
+
+        private objectList clientList = new objectList();
+
+        public SocketServer(string cfgFileName)
+        {
+            socketServerCfgFileName = cfgFileName;
+        }
+        public void stopServer()
+        {
+            socketListenFlg = false;
+            Thread.Sleep(1000);
+            this.listenSocket.Close();
+            MR_SocketAccept.Set();
+            commonFunction.runLog("socket server closed!");
+        }
+
+        public bool startServer()
+        {
+            commonFunction.runLog("socket server start!");
+            string local_server_ip = string.Empty;
+            string local_server_port = string.Empty;
+
+            if (local_server_ip.Length <= 0)
+            {
+                IPHostEntry ipHostInfo = Dns.GetHostEntry(Dns.GetHostName());
+                for (int i = 0; i < ipHostInfo.AddressList.Length; i++)
+                {
+                    //choose ipv4
+                    local_server_ip = ipHostInfo.AddressList[i].ToString();
+                    try
+                    {
+                        commonFunction.IPStringToLong(local_server_ip);
+                    }
+                    catch
+                    {
+                        continue;
+                    }
+                    break;
+                }
+
+                commonFunction.setToConfigFile(socketServerCfgFileName, "serverip", local_server_ip);
+            }
+
+            if (local_server_port.Length <= 0)
+            {
+                local_server_port = "10231";
+                commonFunction.setToConfigFile(socketServerCfgFileName, "serverport", local_server_port);
+            }
+
+            commonFunction.runLog("Server IP:PORT: " + local_server_ip + ":" + local_server_port);
+
+            IPAddress ipAddress = new IPAddress(commonFunction.IPStringToLong(local_server_ip));
+            IPEndPoint localEndPoint = new IPEndPoint(ipAddress, Convert.ToInt32(local_server_port));
+            
+            listenSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+            try
+            {
+                listenSocket.Bind(localEndPoint);
+                listenSocket.Listen(1000);
+            }
+            catch (Exception eee)
+            {
+                commonFunction.runLog("create listen socket false! ERR:" + eee.Message);
+                return false;
+            }
+            Console.WriteLine("Server is start at:" + localEndPoint.Address.ToString() + ":" + localEndPoint.Port.ToString());
+
+            Thread t = new Thread(new ThreadStart(socketAccept));
+            t.Start();
+            return true;
+        }
+
+
+
+        private void socketAccept()
+        {
+            try
+            {
+                while (socketListenFlg)
+                {
+                    MR_SocketAccept.Reset();
+                    listenSocket.BeginAccept(new AsyncCallback(receiveCallback), listenSocket);
+                    MR_SocketAccept.WaitOne();
+                }
+            }
+            catch (Exception eee)
+            {
+                commonFunction.runLog("socket accept client's connect is false! ERR:" + eee.Message);
+            }
+        }
+
+        public void receiveCallback(IAsyncResult ar)
+        {
+            if (false == socketListenFlg)
+            {
+                return;
+            }
+            try
+            {
+                Socket ar1 = (Socket)ar.AsyncState;
+                Socket handler = ar1.EndAccept(ar);
+                MR_SocketAccept.Set();
+
+                clientList.add(handler.RemoteEndPoint.Serialize().ToString(), handler);
+                commonFunction.runLog("Accept a client[" + clientList.getCount() + "]:" + handler.RemoteEndPoint.Serialize().ToString());
+                myMessage mymessage = new myMessage(handler.RemoteEndPoint.Serialize().ToString(), string.Empty);
+                eventClientConnected(null, new myEventArgs(mymessage));
+
+                string recvAllData = string.Empty;
+                try
+                {
+                    bool oldIsOdd = false;
+                    bool isOdd = false;
+                    byte[] lastTemp = new byte[2];
+
+                    while (socketListenFlg)
+                    {
+                        byte[] bReceive = new byte[1024];                        
+                        int bytesRead = handler.Receive(bReceive);
+                        if (bytesRead <= 0)
+                        {
+                            break;
+                        }
+
+                        if (bytesRead % 2 == 0)
+                        {
+                            isOdd = false;
+                        }
+                        else
+                        {
+                            isOdd = true;
+                        }
+
+                        if (oldIsOdd == true)
+                        {
+                            lastTemp[1] = bReceive[0];
+                            recvAllData += System.Text.Encoding.Unicode.GetString(lastTemp, 0, 2);
+
+                            if (isOdd == true)
+                            {
+                                recvAllData += System.Text.Encoding.Unicode.GetString(bReceive, 1, bytesRead - 1);
+                                oldIsOdd = false;
+                            }
+                            else
+                            {
+                                recvAllData += System.Text.Encoding.Unicode.GetString(bReceive, 1, bytesRead - 2);
+                                lastTemp[0] = bReceive[bytesRead - 1];
+                                oldIsOdd = true;
+                            }
+                        }
+                        else
+                        {
+                            if (isOdd == true)
+                            {
+                                recvAllData += System.Text.Encoding.Unicode.GetString(bReceive, 0, bytesRead - 1);
+                                lastTemp[0] = bReceive[bytesRead - 1];
+                                oldIsOdd = true;
+                            }
+                            else
+                            {
+                                recvAllData += System.Text.Encoding.Unicode.GetString(bReceive, 0, bytesRead);
+                                oldIsOdd = false;
+                            }
+                        }
+
+                        if (recvAllData.IndexOf("<EOF>") > -1)
+                        {
+                            recvAllData = recvAllData.Replace("<EOF>", "");
+                            myMessage recv_mymessage = new myMessage(handler.RemoteEndPoint.Serialize().ToString(), recvAllData);
+                            eventRecieveDataFromClient(null, new myEventArgs(recv_mymessage));
+                            recvAllData = string.Empty;
+                        }
+                    }
+                }
+                catch (SocketException ee)
+                {
+                    commonFunction.runLog("socket receive data false! socketException ERR:" + ee.ErrorCode);
+                }
+                catch (Exception eee)
+                {
+                    commonFunction.runLog("socket receive data false!ERR:" + eee.ToString());
+                }
+
+                eventClientDisconnected(null, new myEventArgs(mymessage));
+                clientList.remove(handler.RemoteEndPoint.Serialize().ToString());
+                commonFunction.runLog("Close a client[" + clientList.getCount() + "]:" + handler.RemoteEndPoint.Serialize().ToString());
+
+                handler.Shutdown(SocketShutdown.Receive);
+                handler.Close();
+            }
+            catch (Exception eee)
+            {
+                commonFunction.runLog("socket end accpet false! ERR:" + eee.Message);
+            }
+        }
+
+        public bool sendDataToClient(myMessage myMessage)
+        {
+            Socket clientSocket = null;
+            try
+            {
+                clientSocket = (Socket)clientList.get(myMessage.key);
+            }
+            catch
+            {
+                clientSocket = null;
+            }
+            if (clientSocket == null)
+            {
+                commonFunction.runLog("A client has closed:" + myMessage.key);
+                return false;
+            }
+
+            Send(clientSocket, myMessage.content);
+            return true;
+        }
+
+        private void Send(Socket handler, string data)
+        {
+            // Convert the string data to byte data using Unicode encoding.
+            byte[] byteData = Encoding.Unicode.GetBytes(data + "<EOF>");
+
+            // Send the data to the remote device.
+            try
+            {
+                handler.Send(byteData);
+            }
+            catch (Exception eee)
+            {
+                commonFunction.runLog("socket send data false! ERR:" + eee.Message);
+            }
+        }
+    }
+}
