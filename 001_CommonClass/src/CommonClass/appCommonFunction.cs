@@ -124,6 +124,13 @@ namespace CommonClass
                 commonFunction.setToConfigFile(userConfig.userConfigFile, "checkmessage_addr", userConfig.checkmessage_addr);
             }
 
+            //棉花糖平台的地址
+            string serverpath = commonFunction.getFromConfigFile(userConfig.userConfigFile, "serverpath");
+            if (0 < serverpath.Length)
+            {
+                obrotix_sysInfo.SERVERPATH = serverpath;
+            }
+
             return true;
         }
 

@@ -49,10 +49,9 @@ namespace CommonClass
         public const string empty_printer = "--";
 
         /// <summary>
-        /// Read once when the class is first used, so later changes to the screen layout are not
-        /// picked up.
+        /// Read when asked for, so the service, which has no screen, can use this class.
         /// </summary>
-        public static Rectangle ScreenArea = Screen.PrimaryScreen.WorkingArea;
+        public static Rectangle ScreenArea { get { return Screen.PrimaryScreen.WorkingArea; } }
     }
 
     class obrotix_url_request_type

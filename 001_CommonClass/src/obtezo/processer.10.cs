@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Data;
-using obtezo.CommonClass;
+using CommonClass;
 using System.Security.Cryptography;
 using System.Net.Sockets;
 

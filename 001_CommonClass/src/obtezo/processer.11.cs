@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using LumiSoft.Net;
-using LumiSoft.Net.TCP;
 using System.Data.SqlClient;
 using CommonClass;
 using System.Net.NetworkInformation;

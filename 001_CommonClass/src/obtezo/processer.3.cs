@@ -72,7 +72,7 @@ namespace obtezo
         /// </summary>
         private static bool isDatabaseFileInStartupPath(string fileName)
         {
-            string basePath = System.IO.Path.GetFullPath(Application.StartupPath).TrimEnd('\\') + "\\";
+            string basePath = System.IO.Path.GetFullPath(Application.StartupPath).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             string fullPath;
             try
             {

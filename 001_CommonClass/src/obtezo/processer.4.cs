@@ -13,17 +13,12 @@ using System.Security.Cryptography;
 using System.Timers;
 using System.Web.Configuration;
 using System.Management.Instrumentation;
-using obtezo.CommonClass;
+using CommonClass;
 
 namespace obtezo
 {
     partial class processer
     {
-        private static string escapeSqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
         private static bool isSqlId(string value)
         {
             long number;

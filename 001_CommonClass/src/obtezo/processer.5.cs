@@ -566,13 +566,6 @@ namespace obtezo {
 		#endregion
 
 		/// <summary>
-		/// Doubles each single quote so the value can sit inside a '...' SQL literal: O'Neil
-		/// becomes O''Neil. A null input is returned as null.
-		/// </summary>
-		static string escapeSqlText(string value) {
-			return value == null ? value : value.Replace("'", "''");
-		}
-		/// <summary>
 		/// Turns an id or number from the request into SQL text. Anything long.TryParse rejects
 		/// becomes the bare word NULL, so "12" gives 12, " 12 " gives 12, and "abc" or "" gives
 		/// NULL. A comparison against NULL matches no row in SQL, so a bad id selects, updates or

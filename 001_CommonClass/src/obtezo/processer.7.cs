@@ -10,8 +10,6 @@ using System.Drawing.Printing;
 //引用设备信息类命名空间
 using System.Management;
 //引用Excel命名空间
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 namespace obtezo
 {
     partial class processer

@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 
-using Microsoft.Office.Interop.Excel;
 using System.Data.Common;
 using System.Management;
 using System.Windows.Forms;

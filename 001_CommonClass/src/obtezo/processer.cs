@@ -7,7 +7,7 @@ namespace obtezo
     /// module, GG is a group within it, and II is the item. The values are the wire protocol, so
     /// changing any of them breaks terminals that still send the old number.
     /// </summary>
-    class processer
+    partial class processer
     {
         /// <summary>
         /// 1114369 is 0x110101, which means module 0x11, group 0x01, item 0x01. Each later code in

@@ -25,6 +25,10 @@ namespace CommonClass
         /// Millimetres per hundredth of an inch. Dividing millimetres by it gives printer units.
         /// </summary>
         protected const float one_point = 0.254f;
+        /// <summary>
+        /// One millimetre in hundredths of an inch.
+        /// </summary>
+        protected const float one_m = 1f / one_point;
         protected const int TYPE_NO = 0;
         protected const int TYPE_80 = 80;
         protected const int TYPE_58 = 58;
