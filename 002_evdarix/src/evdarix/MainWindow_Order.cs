@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonClass;
 using LitJson;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace evdarix
 {

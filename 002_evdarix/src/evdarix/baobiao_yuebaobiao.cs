@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonClass;
 using System.Threading;
-using obrotix_cy_service;
 
 
 namespace evdarix

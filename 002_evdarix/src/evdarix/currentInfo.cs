@@ -1,5 +1,4 @@
 using CommonClass;
-using rensanex_dc;
 using LitJson;
 using System;
 using System.Collections.Generic;

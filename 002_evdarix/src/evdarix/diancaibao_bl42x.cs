@@ -391,14 +391,14 @@ namespace evdarix
                             foreach (order_fooditem fi in cai)
                             {
                                 sum1 += fi._count;
-                                int ret = c_o.addFood(fi, dcUser["username"].ToString());
+                                int ret_add = c_o.addFood(fi, dcUser["username"].ToString());
                                 if (!c_o.reloadOrder())
                                 {
                                     _result += "订单获取失败!";
                                     break;
                                 }
 
-                                if (2 == ret)
+                                if (2 == ret_add)
                                 {
                                     sum2 += fi._count;
                                     if (fi._diancaibao_isXiadan)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CommonClass;
 using LitJson;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace evdarix
 {

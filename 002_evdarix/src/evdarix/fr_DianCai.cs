@@ -1,5 +1,4 @@
 using CommonClass;
-using CommonClass.sub;
 using LitJson;
 using System;
 using System.Collections.Generic;

@@ -1239,7 +1239,7 @@ namespace evdarix
             if (result > 0)
             {
                 diancai_bixuanxiang dcb = new diancai_bixuanxiang(objcp);
-                if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dcb, Properties.Resources.fr_XiaoShouShouYing_bixuanxiang))
+                if (1 != dlg_TMPL2.load_dlg(this, dcb, Properties.Resources.fr_XiaoShouShouYing_bixuanxiang))
                 {
                     return;
                 }
@@ -1259,7 +1259,7 @@ namespace evdarix
             // The dialog edits a copy, so cancelling leaves the order line unchanged.
             order_fooditem temp = new order_fooditem(of);
             diancai_teshuyaoqiu dlg_tsyq = new diancai_teshuyaoqiu(temp);
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dlg_tsyq, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu))
+            if (1 != dlg_TMPL2.load_dlg(this, dlg_tsyq, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu))
             {
                 return;
             }
@@ -1349,7 +1349,7 @@ namespace evdarix
                 return;
             }
             diandan_tuicailiyou_v2 dlg_liyou = new diandan_tuicailiyou_v2(of._count);
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dlg_liyou, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou))
+            if (1 != dlg_TMPL2.load_dlg(this, dlg_liyou, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou))
             {
                 return;
             }
@@ -1447,7 +1447,7 @@ namespace evdarix
         private void order_getzhanchun()
         {
             sub_SelectZhanChun_kc sdp = new sub_SelectZhanChun_kc();
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, sdp, "获取暂存的订单"))
+            if (1 != dlg_TMPL2.load_dlg(this, sdp, "获取暂存的订单"))
             {
                 return;
             }

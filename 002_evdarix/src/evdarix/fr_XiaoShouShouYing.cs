@@ -1049,7 +1049,7 @@ namespace evdarix
                 if (false == sub_SheZhi_right.hasRight_user(currentInfo.current_user_id, "9"))
                 {
                     sub_Right_shouquan shouquan = new sub_Right_shouquan("15");
-                    if (DialogResult.OK != dlg_TMPL2.load_dlg(this, shouquan, Properties.Resources.fr_XiaoShouShouYing_shouquan)) return;
+                    if (1 != dlg_TMPL2.load_dlg(this, shouquan, Properties.Resources.fr_XiaoShouShouYing_shouquan)) return;
                 }
                 #endregion
 
@@ -1336,7 +1336,7 @@ namespace evdarix
             if (0 < iRtn_food_foodoption_flg)
             {
                 diancai_bixuanxiang dif_bxx = new diancai_bixuanxiang(bxx_lst);
-                if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dif_bxx, Properties.Resources.fr_XiaoShouShouYing_bixuanxiang))
+                if (1 != dlg_TMPL2.load_dlg(this, dif_bxx, Properties.Resources.fr_XiaoShouShouYing_bixuanxiang))
                 {
                     return;
                 }
@@ -1357,7 +1357,7 @@ namespace evdarix
             order_fooditem copy_of = new order_fooditem(of);
 
             diancai_teshuyaoqiu dlg = new diancai_teshuyaoqiu(copy_of);
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dlg, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu))
+            if (1 != dlg_TMPL2.load_dlg(this, dlg, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu))
             {
                 return;
             }
@@ -1431,7 +1431,7 @@ namespace evdarix
             // The dialog is given the line's count, so the number returned is chosen against that
             // quantity.
             diandan_tuicailiyou_v2 dlg_liyou = new diandan_tuicailiyou_v2(of._count);
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, dlg_liyou, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou))
+            if (1 != dlg_TMPL2.load_dlg(this, dlg_liyou, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou))
             {
                 return;
             }
@@ -1528,7 +1528,7 @@ namespace evdarix
         void order_getzhanchun()
         {
             sub_SelectZhanChun_kc selectzhanchun = new sub_SelectZhanChun_kc();
-            if (DialogResult.OK != dlg_TMPL2.load_dlg(this, selectzhanchun, Properties.Resources.fr_XiaoShouShouYing_huoquzancundingdan))
+            if (1 != dlg_TMPL2.load_dlg(this, selectzhanchun, Properties.Resources.fr_XiaoShouShouYing_huoquzancundingdan))
             {
                 return;
             }

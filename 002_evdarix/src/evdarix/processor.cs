@@ -16,6 +16,25 @@ namespace evdarix
     /// </summary>
     class processor
     {
+        #region 棉花糖平台的请求（appFunction.geturl 按其选接口）
+        public const UInt64 CMD_Client_Version_Updata = request_cmd.OBROTIX_EXCUTE_CHECK_VERSION_BY_TYPE;
+        public const UInt64 CMD_Client_Message_Updata = request_cmd.OBROTIX_EXCUTE_CHECK_MESSAGE_TEL;
+        public const UInt64 CMD_Client_Version_Check = request_cmd.OBROTIX_EXCUTE_SYSTEM;
+        public const UInt64 CMD_Client_User_Get = request_cmd.OBROTIX_EXCUTE_USER_LOGIN;
+        public const UInt64 CMD_Client_Shop_Get = request_cmd.OBROTIX_EXCUTE_SHOPID_GET_BY_USERID_CLIENT;
+        public const UInt64 CMD_Client_Orders_Get = request_cmd.OBROTIX_EXCUTE_SHOP_GET_DCLIST_BY_SHOPID_CLIENT;
+        public const UInt64 CMD_Client_Orders_Get_More = request_cmd.OBROTIX_EXCUTE_FOOD_GET_DCLIST_DETAIL_CLIENT;
+        public const UInt64 CMD_Client_Orders_Get_More2 = request_cmd.OBROTIX_EXCUTE_FOOD_DCLIST_STATE_CHANGE_CLIENT;
+        public const UInt64 CMD_Client_Seats_Get = request_cmd.OBROTIX_EXCUTE_SHOP_GET_SEAT;
+        public const UInt64 CMD_Client_FoodTypes_Get = request_cmd.OBROTIX_EXCUTE_FOODTYPE_GET_BY_SHOP;
+        public const UInt64 CMD_Client_Foods_Get = request_cmd.OBROTIX_EXCUTE_FOOD_GET_BY_SHOP;
+        public const UInt64 CMD_Client_Tongbu_Check = request_cmd.OBROTIX_EXCUTE_TONGBU_DESKTOPS_FROM_CY;
+        public const UInt64 CMD_Client_Tongbu_Order_Coupon = request_cmd.OBROTIX_EXCUTE_TONGBU_FOODTYPES_FROM_CY;
+        public const UInt64 CMD_Client_Tongbu_Coupon_WeiHexiao = request_cmd.OBROTIX_EXCUTE_TONGBU_FOODS_FROM_CY;
+        public const UInt64 CMD_Client_Etick_Food_Get_For_Print = request_cmd.EXCUTE_WEIXING_GET_YOUHUIQUAN;
+        public const UInt64 CMD_Client_Etick_Post = request_cmd.EXCUTE_WEIXING_SAVE_YOUHUIQUAN;
+        #endregion
+
         /// <summary>
         /// Goes to the online platform over HTTP, not to the shop's local server. Only state "2"
         /// leads to parsing; the JSON rows go into the caller's table, and the row count from
@@ -1018,12 +1037,11 @@ namespace evdarix
         }
 
         /// <summary>
-        /// Sends exactly the same command and fields as getRightsByTypeAndId. The name differs, but
-        /// the request does not.
+        /// Same fields as getRightsByTypeAndId, sent as the _V2 request (rights of a group).
         /// </summary>
         public static int getRightsByTypeAndId_V2(string type, string id, string right_id, ref List<LitJson.JsonData> rights)
         {
-            string cmd = appFunction.getCmd(appFunction.COMMAND_GET_RIGHT_BY_TYPE_AND_ID, type + commonFunction.SOCKET_SEPARATOR + id + commonFunction.SOCKET_SEPARATOR + right_id);
+            string cmd = appFunction.getCmd(appFunction.COMMAND_GET_RIGHT_BY_TYPE_AND_ID_V2, type + commonFunction.SOCKET_SEPARATOR + id + commonFunction.SOCKET_SEPARATOR + right_id);
             SocketClient sc = new SocketClient();
             string response = sc.sendRequestAndGetResponse(cmd, sysInfo.serverip, sysInfo.serverport);
             string state = appFunction.getstate(response);

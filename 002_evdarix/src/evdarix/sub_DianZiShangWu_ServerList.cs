@@ -1,5 +1,5 @@
 using LitJson;
-using evdarix.CommonClass;
+using CommonClass;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using LitJson;
 
 using CommonClass;
-using MySql.Data.MySqlClient;
 
 namespace evdarix
 {

@@ -114,7 +114,7 @@ namespace evdarix
             List<JsonData> list = new List<JsonData>();
             // A negative result shows an error, and a positive one takes the first item. Zero
             // leaves adv unchanged, so on first load the defaults below apply.
-            int result = processor.getShouyingtiaoAdv(out list);
+            int result = processor.getShouyingtiaoAdv(ref list);
             if (0 > result) {
                 MessageBox.Show(this, Properties.Resources.sub_SheZhi_shouyingtiaoshezhi_loadadv_huoquguanggaoshibai);
             }

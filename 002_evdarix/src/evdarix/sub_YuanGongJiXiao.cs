@@ -1,4 +1,4 @@
-using evdarix.CommonClass;
+using CommonClass;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

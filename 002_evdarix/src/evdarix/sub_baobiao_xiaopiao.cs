@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CommonClass;
-using MySql.Data.MySqlClient;
 using LitJson;
 
 

@@ -11,6 +11,515 @@ namespace evdarix.Properties {
         /// <summary>
         ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
         /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_cancel {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_cancel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_cancel_cover {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_cancel_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_cancel_down {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_cancel_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_ok {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_ok_cover {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_ok_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_ok_down {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_ok_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_zhekou {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_zhekou", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_zhekou_cover {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_zhekou_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_btn_zhekou_down {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_btn_zhekou_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_detail_title_bg {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_detail_title_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_middle_bg {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_middle_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_pay_bg {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_pay_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_xiaofeixinxi_bg {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_xiaofeixinxi_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap jiezhang_xiaoji_bg {
+            get {
+                object obj = ResourceManager.GetObject("jiezhang_xiaoji_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 开台失败！ 的本地化字符串。
+        /// </summary>
+        internal static string kaitairenshu_btn_ok_Click_kaitaishibai {
+            get {
+                return ResourceManager.GetString("kaitairenshu_btn_ok_Click_kaitaishibai", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap lianxiwomen_bg {
+            get {
+                object obj = ResourceManager.GetObject("lianxiwomen_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap line_v {
+            get {
+                object obj = ResourceManager.GetObject("line_v", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_bg {
+            get {
+                object obj = ResourceManager.GetObject("login_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_bg {
+            get {
+                object obj = ResourceManager.GetObject("login_input_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_cancel {
+            get {
+                object obj = ResourceManager.GetObject("login_input_cancel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_cancel_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_input_cancel_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_cancel_down {
+            get {
+                object obj = ResourceManager.GetObject("login_input_cancel_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_checkbox {
+            get {
+                object obj = ResourceManager.GetObject("login_input_checkbox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_checkbox_down {
+            get {
+                object obj = ResourceManager.GetObject("login_input_checkbox_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_name {
+            get {
+                object obj = ResourceManager.GetObject("login_input_name", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_name_down {
+            get {
+                object obj = ResourceManager.GetObject("login_input_name_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_ok {
+            get {
+                object obj = ResourceManager.GetObject("login_input_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_ok_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_input_ok_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_ok_down {
+            get {
+                object obj = ResourceManager.GetObject("login_input_ok_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_pswd {
+            get {
+                object obj = ResourceManager.GetObject("login_input_pswd", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_input_pswd_down {
+            get {
+                object obj = ResourceManager.GetObject("login_input_pswd_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key__denghao {
+            get {
+                object obj = ResourceManager.GetObject("login_key__denghao", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key__denghao_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key__denghao_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key__denghao_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key__denghao_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_0 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_0", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_0_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_0_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_0_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key_0_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_1 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_1_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_1_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_1_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key_1_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_2 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_2_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_2_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_2_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key_2_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_3 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_3_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_3_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_3_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key_3_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_4 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_4", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_4_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_4_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_4_down {
+            get {
+                object obj = ResourceManager.GetObject("login_key_4_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_5 {
+            get {
+                object obj = ResourceManager.GetObject("login_key_5", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap login_key_5_cover {
+            get {
+                object obj = ResourceManager.GetObject("login_key_5_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   查找类似 System.Drawing.Bitmap 的类型的本地化资源。
+        /// </summary>
         internal static System.Drawing.Bitmap login_key_5_cover_num {
             get {
                 object obj = ResourceManager.GetObject("login_key_5_cover_num", resourceCulture);

@@ -809,5 +809,227 @@ namespace evdarix.Properties {
                 return ResourceManager.GetString("sub_ShuJuWeiHu_GuaDanJieZhang_loaddgv_zhijieyouhui", resourceCulture);
             }
         }
+
+        internal static string sub_sujutongbu_weixiancaozuo {
+            get {
+                return ResourceManager.GetString("sub_sujutongbu_weixiancaozuo", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_addBianhao_bianhaocunzai {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_addBianhao_bianhaocunzai", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_btn_createdata_Click_shengchengchenggong {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_btn_createdata_Click_shengchengchenggong", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_chongqidiancaibao {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_chongqidiancaibao", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_jiabianhao {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_jiabianhao", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_qiyongdiancaibao {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_qiyongdiancaibao", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_shengchengshuju {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_shengchengshuju", resourceCulture);
+            }
+        }
+
+        internal static string sub_wuxiandiandan_diancaibao_tingzhidiancaibao {
+            get {
+                return ResourceManager.GetString("sub_wuxiandiandan_diancaibao_tingzhidiancaibao", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_page_loadDgv_desk_items_renshu {
+            get {
+                return ResourceManager.GetString("sub_yuding_page_loadDgv_desk_items_renshu", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_initPagectls_yuding_ye {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_initPagectls_yuding_ye", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_set_saveTimeset_shushijian {
+            get {
+                return ResourceManager.GetString("sub_yuding_set_saveTimeset_shushijian", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_set_saveTimeset_xiugaishibai {
+            get {
+                return ResourceManager.GetString("sub_yuding_set_saveTimeset_xiugaishibai", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_btn_getneworders_Click_huoqudingdanchenggong {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_btn_getneworders_Click_huoqudingdanchenggong", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_daochuribaobiao {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_daochuribaobiao", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_daoEXCEL {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_daoEXCEL", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_dayindan {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_dayindan", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_dingdanleixing {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_dingdanleixing", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_exportExcel_daochuchenggong {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_exportExcel_daochuchenggong", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_exportExcel_meiyoushuju {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_exportExcel_meiyoushuju", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_danhao {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_danhao", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_gukeming {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_gukeming", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_leibie {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_leibie", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_nicheng {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_nicheng", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_shoujihao {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_shoujihao", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_shuliang {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_shuliang", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_xuhao {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_xuhao", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_zhongjinge {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_zhongjinge", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_getorders_zhuowei {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_getorders_zhuowei", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_gongyou {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_gongyou", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_gukeID {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_gukeID", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_initPagectls_order_new_gukedan {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_initPagectls_order_new_gukedan", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_initPagectls_order_new_jintianyou {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_initPagectls_order_new_jintianyou", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_initPagectls_order_new_xindanmeiyoudayin {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_initPagectls_order_new_xindanmeiyoudayin", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_querendan {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_querendan", resourceCulture);
+            }
+        }
+
+        internal static string sub_ZaiXianDianDan_wentidan {
+            get {
+                return ResourceManager.GetString("sub_ZaiXianDianDan_wentidan", resourceCulture);
+            }
+        }
+
+        internal static string sub_zhuche_duanxin_chongxinhuoqu {
+            get {
+                return ResourceManager.GetString("sub_zhuche_duanxin_chongxinhuoqu", resourceCulture);
+            }
+        }
+
+        internal static string sub_zhuche_duanxin_fanhuitianxie {
+            get {
+                return ResourceManager.GetString("sub_zhuche_duanxin_fanhuitianxie", resourceCulture);
+            }
+        }
     }
 }

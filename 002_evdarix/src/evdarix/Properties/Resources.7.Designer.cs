@@ -8,6 +8,161 @@ namespace evdarix.Properties {
     // with the /str option, or rebuild your VS project.
     internal partial class Resources {
         
+        internal static System.Drawing.Bitmap tabpage_item {
+            get {
+                object obj = ResourceManager.GetObject("tabpage_item", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap tabpage_item_down {
+            get {
+                object obj = ResourceManager.GetObject("tabpage_item_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap to_left_2 {
+            get {
+                object obj = ResourceManager.GetObject("to_left_2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap to_right {
+            get {
+                object obj = ResourceManager.GetObject("to_right", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string user_detail_nan {
+            get {
+                return ResourceManager.GetString("user_detail_nan", resourceCulture);
+            }
+        }
+        
+        internal static string user_detail_nu {
+            get {
+                return ResourceManager.GetString("user_detail_nu", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap weixin_obrotix {
+            get {
+                object obj = ResourceManager.GetObject("weixin_obrotix", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_android {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_android", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_android_cover {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_android_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_diancaibao {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_diancaibao", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_diancaibao_cover {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_diancaibao_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_ipad {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_ipad", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_ipad_cover {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_ipad_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_shoujichanting {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_shoujichanting", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap wuxiandiandan_shoujichanting_cover {
+            get {
+                object obj = ResourceManager.GetObject("wuxiandiandan_shoujichanting_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string yingshoujine {
+            get {
+                return ResourceManager.GetString("yingshoujine", resourceCulture);
+            }
+        }
+        
+        internal static string yinhangka {
+            get {
+                return ResourceManager.GetString("yinhangka", resourceCulture);
+            }
+        }
+        
+        internal static string zhidingyizhekou_btn_set_Click_kuaican {
+            get {
+                return ResourceManager.GetString("zhidingyizhekou_btn_set_Click_kuaican", resourceCulture);
+            }
+        }
+        
+        internal static string zhidingyizhekou_btn_set_Click_zhekoucuowu {
+            get {
+                return ResourceManager.GetString("zhidingyizhekou_btn_set_Click_zhekoucuowu", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap zhuche_btn_daojishi {
+            get {
+                object obj = ResourceManager.GetObject("zhuche_btn_daojishi", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap zhuche_btn_getActCode {
+            get {
+                object obj = ResourceManager.GetObject("zhuche_btn_getActCode", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap zhuche_btn_getActCode_cover {
+            get {
+                object obj = ResourceManager.GetObject("zhuche_btn_getActCode_cover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap zhuche_btn_getActCode_down {
+            get {
+                object obj = ResourceManager.GetObject("zhuche_btn_getActCode_down", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap zhuche_btn_zhuchesubmit {
             get {
                 object obj = ResourceManager.GetObject("zhuche_btn_zhuchesubmit", resourceCulture);

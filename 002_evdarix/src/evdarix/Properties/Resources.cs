@@ -1433,13 +1433,245 @@ namespace evdarix.Properties
         }
 
         /// <summary>
-        /// This returns null if the entry is absent. It is the last string accessor in this file.
+        /// This returns null if the entry is absent.
         /// </summary>
         internal static string huiyuan_modify_btn_ok_Click_shutouzhie
         {
             get
             {
                 return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_shutouzhie", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_ok_Click_tianjiahuiyuan
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_tianjiahuiyuan", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_ok_Click_xiugaihuiyuan
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_xiugaihuiyuan", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_ok_Click_xuanzeleixing
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_xuanzeleixing", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_ok_Click_yizhuce
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_yizhuce", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_ok_Click_zhekoulu
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_ok_Click_zhekoulu", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_btn_selectHuiYuanKa_Click_meiyoudukaqi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_btn_selectHuiYuanKa_Click_meiyoudukaqi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_duhuiyuanka
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_duhuiyuanka", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_huoqushibai
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_huoqushibai", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_kabeizhanyong
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_kabeizhanyong", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_loadHuiyuanTypes_huoqushibai
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_loadHuiyuanTypes_huoqushibai", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_loadHuiyuanTypes_meiyouhuiyuanleixing
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_loadHuiyuanTypes_meiyouhuiyuanleixing", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_tb_cannotchange_TextChanged_bunenggaizhekou
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_tb_cannotchange_TextChanged_bunenggaizhekou", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_xingqi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_xingqi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuan_modify_yizhuce
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuan_modify_yizhuce", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_cunzai
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_cunzai", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_huiyuanka
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_huiyuanka", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_shushuzi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_shushuzi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_tianjiahuiyuanchenggong
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_tianjiahuiyuanchenggong", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_tianjiahuiyuanshibai
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_tianjiahuiyuanshibai", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_xiugaihuiyuanka
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_xiugaihuiyuanka", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_btn_ok_Click_xuanzeleixing
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_btn_ok_Click_xuanzeleixing", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_loadHuiyuanka_huiyuankacunzai
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_loadHuiyuanka_huiyuankacunzai", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanka_modify_tb_int_TextChanged_shuzhengshu
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanka_modify_tb_int_TextChanged_shuzhengshu", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_jifenshushuzi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_jifenshushuzi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_shuleixingming
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_shuleixingming", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_tianjiahuiyuanleixing
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_tianjiahuiyuanleixing", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_xiaofeieshushuzi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_xiaofeieshushuzi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_xiaofeijifenshushuzi
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_xiaofeijifenshushuzi", resourceCulture);
+            }
+        }
+
+        internal static string huiyuanleixing_modify_btn_ok_Click_xiugaihuiyuanleixing
+        {
+            get
+            {
+                return ResourceManager.GetString("huiyuanleixing_modify_btn_ok_Click_xiugaihuiyuanleixing", resourceCulture);
             }
         }
     }
