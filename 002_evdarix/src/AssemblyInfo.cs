@@ -14,3 +14,4 @@ using System.Runtime.InteropServices;
 [assembly: Guid("415e48ec-b854-4b52-96fc-88f513b5d731")]
 [assembly: AssemblyVersion("4.5.3.0")]
 [assembly: AssemblyFileVersion("4.5.3.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("tests")]

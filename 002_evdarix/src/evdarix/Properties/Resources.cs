@@ -862,6 +862,14 @@ namespace evdarix.Properties
             }
         }
 
+        internal static string fr_Main_loadControls_zhuxiao
+        {
+            get
+            {
+                return ResourceManager.GetString("fr_Main_loadControls_zhuxiao", resourceCulture);
+            }
+        }
+
         /// <summary>
         /// Image accessor. Each get yields a new Bitmap that the caller owns.
         /// </summary>
