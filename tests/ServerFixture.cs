@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Threading;
 using CommonClass;
 using Xunit;
@@ -39,19 +38,10 @@ namespace tests
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             proc = Process.Start(psi);
-            for (int i = 0; i < 300; i++)
+            //ready once it answers the version check
+            for (int i = 0; i < 120 && 0 == Request(1114369, "").Length; i++)
             {
-                try
-                {
-                    using (TcpClient c = new TcpClient("127.0.0.1", 10231))
-                    {
-                        break;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
+                Thread.Sleep(500);
             }
         }
 
