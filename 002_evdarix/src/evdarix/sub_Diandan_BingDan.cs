@@ -7,8 +7,9 @@ using CommonClass;
 namespace evdarix
 {
     /// <summary>
-    /// Confirms merging two tables' bills: the bill of od_from (left) is merged into od_to (right)
-    /// with order.bingdan, which also moves od_from's tables over, and od_from is then closed with
+    /// Confirms merging two tables' bills: the bill of the picked table (od_from) is merged into
+    /// the bill of the table the merge started from (od_to), as the handhelds' merge does, with
+    /// order.bingdan, which also moves od_from's tables over, and od_from is then closed with
     /// order.bingdan_clear. Both bills are shown before the user confirms. Tag must hold the
     /// hosting dlg_TMPL2.
     /// </summary>
@@ -19,11 +20,11 @@ namespace evdarix
         private order od_from;
         private order od_to;
 
-        public sub_Diandan_BingDan(order from, order to)
+        public sub_Diandan_BingDan(order start, order end)
         {
             InitializeComponent();
-            od_from = from;
-            od_to = to;
+            od_to = start;
+            od_from = end;
             this.Width = ctlLayout.getLength(900);
             this.Height = ctlLayout.getLength(600);
         }
