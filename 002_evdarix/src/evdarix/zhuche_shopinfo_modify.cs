@@ -83,6 +83,7 @@ namespace evdarix
             lb_shoptype.Top = lb_shopaddr.Bottom + margin;
 
             ccb_shoptype.Font = fontctl;
+            ccb_shoptype.Items.AddRange(sub_zhuche.shoptypes);
             ccb_shoptype.Left = lb_shoptype.Right;
             ccb_shoptype.Top = lb_shoptype.Top;
 
