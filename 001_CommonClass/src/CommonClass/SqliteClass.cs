@@ -112,24 +112,26 @@ namespace CommonClass
                 try
                 {
                     SQLiteCommand cm = new SQLiteCommand(strCmd, cDB);
-                    // The reader is not disposed explicitly; closing the connection afterwards
-                    // ends it.
-                    SQLiteDataReader ds = cm.ExecuteReader();
-
-                    if (ds.Read())
+                    // The reader must be closed before the connection: a reader left open keeps
+                    // its read lock on the file, and the next write then fails with "database is
+                    // locked".
+                    using (SQLiteDataReader ds = cm.ExecuteReader())
                     {
-                        if (ds[0] is System.DBNull)
+                        if (ds.Read())
                         {
-                            strData = string.Empty;
+                            if (ds[0] is System.DBNull)
+                            {
+                                strData = string.Empty;
+                            }
+                            else
+                            {
+                                strData = ds[0].ToString();
+                            }
                         }
                         else
                         {
-                            strData = ds[0].ToString();
+                            strData = string.Empty;
                         }
-                    }
-                    else
-                    {
-                        strData = string.Empty;
                     }
                     cDB.Close();
                 }

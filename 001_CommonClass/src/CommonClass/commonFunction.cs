@@ -383,7 +383,7 @@ namespace CommonClass
                 json = 2 < fields.Length ? fields[2] : string.Empty;
             }
             JsonData jd = JsonMapper.ToObject(json.Trim());
-            if (jd.IsObject && ((IDictionary<string, JsonData>)jd).ContainsKey("data") && null != jd["data"])
+            if (jd.IsObject && jd.ContainsKey("data") && null != jd["data"])
             {
                 return jd["data"];
             }
@@ -442,7 +442,7 @@ namespace CommonClass
             foreach (JsonData row in rows)
             {
                 DataRow dr = table.NewRow();
-                foreach (string key in ((IDictionary<string, JsonData>)row).Keys)
+                foreach (string key in ((System.Collections.IDictionary)row).Keys)
                 {
                     if (!table.Columns.Contains(key))
                     {

@@ -574,8 +574,10 @@ namespace obtezo
             CommonClass.systemInfo.strShopid = shopid;
             if (0 >= CommonClass.systemInfo.strShopid.Length)
             {
-                resultData = "1" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("没有绑定店家！")
-                            + commonFunction.SOCKET_SEPARATOR;
+                // 终端用 getstate_url 读这个应答的状态，所以 JSON 里也带上 state
+                string msg = commonFunction.makeJson("没有绑定店家！");
+                commonFunction.makeJson("state", "1", ref msg);
+                resultData = "1" + commonFunction.SOCKET_SEPARATOR + msg + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
 
@@ -612,8 +614,9 @@ namespace obtezo
 
             if (1 >= lstStr.Count)  // 只有一行代码清空 表示没有数据
             {
-                resultData = "3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("没有购买业务！")
-                            + commonFunction.SOCKET_SEPARATOR;
+                string msg = commonFunction.makeJson("没有购买业务！");
+                commonFunction.makeJson("state", "3", ref msg);
+                resultData = "3" + commonFunction.SOCKET_SEPARATOR + msg + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
             if (!SqliteClass.dbStoreTran(CommonClass.systemInfo.strConnection, lstStr))
@@ -622,6 +625,19 @@ namespace obtezo
                             + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
+
+            // 成功：回给终端刚存下的服务列表，形式同平台应答（state 在前，列表在 data 下），
+            // 终端用 getstate_url 读状态、用 parseJson 取列表
+            JsonData services = new JsonData();
+            services.SetJsonType(JsonType.Array);
+            foreach (JsonData data in jsonDataList)
+            {
+                services.Add(data);
+            }
+            JsonData answer = new JsonData();
+            answer["state"] = "2";
+            answer["data"] = services;
+            resultData = "2" + commonFunction.SOCKET_SEPARATOR + answer.ToJson() + commonFunction.SOCKET_SEPARATOR;
         }
         #endregion  // 微信服务器相关
 

@@ -165,7 +165,14 @@ namespace evdarix
         public static void loadCfg()
         {
             commonFunction.runLog("loadCfg start...");
-            
+
+            //棉花糖平台的地址
+            string serverpath = commonFunction.getFromConfigFile(sysInfo.systemCfgFile, "serverpath");
+            if (0 < serverpath.Length)
+            {
+                sysInfo.SERVERPATH = serverpath;
+            }
+
             commonFunction.runLog("loadCfg end...");
 
             Thread th = new Thread(load_thread);
