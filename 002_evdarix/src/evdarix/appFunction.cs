@@ -166,11 +166,16 @@ namespace evdarix
         {
             commonFunction.runLog("loadCfg start...");
 
-            //棉花糖平台的地址
+            //棉花糖平台的地址（网络检查时由 SERVERTIP 重组 SERVERPATH）
             string serverpath = commonFunction.getFromConfigFile(sysInfo.systemCfgFile, "serverpath");
             if (0 < serverpath.Length)
             {
                 sysInfo.SERVERPATH = serverpath;
+            }
+            string servertip = commonFunction.getFromConfigFile(sysInfo.systemCfgFile, "servertip");
+            if (0 < servertip.Length)
+            {
+                sysInfo.SERVERTIP = servertip;
             }
 
             commonFunction.runLog("loadCfg end...");
