@@ -429,7 +429,7 @@ namespace evdarix
         private void addUser()
         {
             // The grid reloads only when the add dialog returns 1.
-            if (1 != dlg_TMPL2.load_dlg(this, new user_detail(1), Properties.Resources.sub_SheZhi_User_tianjiayonghu)) return;
+            if (1 != dlg_TMPL2.load_dlg(this, new user_modify_v2(1), Properties.Resources.sub_SheZhi_User_tianjiayonghu)) return;
             //----
             loadDgv_user_items();
         }
@@ -440,7 +440,7 @@ namespace evdarix
         {
             // The built JsonData carries every column of the selected row, including hidden ones.
             // The grid reloads only on a result of 1.
-            if (1 != dlg_TMPL2.load_dlg(this, new user_detail(ur, 2), Properties.Resources.sub_SheZhi_User_xiugaiyonghu)) return;
+            if (1 != dlg_TMPL2.load_dlg(this, new user_modify_v2(ur, 2), Properties.Resources.sub_SheZhi_User_xiugaiyonghu)) return;
             //----
             loadDgv_user_items();
         }            
