@@ -1,4 +1,5 @@
-# Sourced by the start scripts: the network namespace "pos" with only loopback up, which the
-# server, the terminal and the platform's stand-in share (root needed).
-ip netns list | grep -qw pos || ip netns add pos
-ip netns exec pos ip link set lo up
+# Sourced by the start scripts: the network namespace $POS_NETNS (default "pos") with only loopback
+# up, which the server, the terminal and the platform's stand-in share (root needed).
+POS_NETNS=${POS_NETNS:-pos}
+ip netns list | grep -qw "$POS_NETNS" || ip netns add "$POS_NETNS"
+ip netns exec "$POS_NETNS" ip link set lo up

@@ -11,4 +11,4 @@ setcfg "$dir/config/config.cfg" serverpath "http://127.0.0.1:${PLATFORM_PORT:-80
 . "$root/scripts/netns.sh"
 rm -f "$dir/obtezo.lock"
 cd "$dir"
-exec ip netns exec pos env MONO_IOMAP=all mono "$dir/mono-service.exe" -d:"$dir" -l:"$dir/obtezo.lock" obtezo.exe
+exec ip netns exec "$POS_NETNS" env MONO_IOMAP=all mono "$dir/mono-service.exe" -d:"$dir" -l:"$dir/obtezo.lock" obtezo.exe

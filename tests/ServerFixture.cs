@@ -43,6 +43,8 @@ namespace tests
             {
                 Thread.Sleep(500);
             }
+            evdarix.sysInfo.serverip = "127.0.0.1";
+            evdarix.sysInfo.serverport = 10231;
         }
 
         /// <summary>

@@ -714,7 +714,8 @@ namespace CommonClass
             dm.dmPelsWidth = r.Width;
             dm.dmPelsHeight = r.Height;
             dm.dmBitsPerPel = Screen.PrimaryScreen.BitsPerPixel;
-            dm.dmDeviceName = Screen.PrimaryScreen.DeviceName;
+            dm.dmDeviceName = Screen.PrimaryScreen.DeviceName ?? string.Empty;
+            dm.dmFormName = string.Empty;
             return true;
         }
 

@@ -1,0 +1,17 @@
+#!/bin/bash
+# Builds and starts the terminal evdarix in run/evdarix, inside the network namespace "pos", on the
+# X display in $DISPLAY (e.g. under Xvfb). Its server address and the online platform's address
+# point at this machine.
+set -e
+root=$(cd "$(dirname "$0")/.." && pwd)
+dir=$root/run/evdarix
+dotnet build "$root/002_evdarix/src/evdarix/evdarix.csproj" -o "$dir" -v q -nologo
+. "$root/scripts/setcfg.sh"
+cfg="$dir/c:/rensanex/rensanex_obrotix_cy_config/sysconfig.txt"
+grep -q "^serverip=" "$cfg" 2>/dev/null || setcfg "$cfg" serverip 127.0.0.1
+grep -q "^serverport=" "$cfg" 2>/dev/null || setcfg "$cfg" serverport 10231
+setcfg "$cfg" servertip 127.0.0.1
+setcfg "$cfg" serverpath "http://127.0.0.1:8088/mianhuatang_phone/"
+. "$root/scripts/netns.sh"
+cd "$dir"
+exec ip netns exec "$POS_NETNS" env MONO_IOMAP=all DISPLAY="$DISPLAY" mono "$dir/evdarix.exe"
