@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonClass;
 using evdarix;
 using LitJson;
 using Xunit;
@@ -44,6 +48,29 @@ namespace tests
             JsonData sets = new JsonData();
             Assert.True(processor.get_database(ref sets));
             Assert.Contains("DC_data.db(DEFAULT)", sets["message"].ToString());
+        }
+        [Fact]
+        public void NewAccountSetBecomesTheOneInUse()
+        {
+            sub_inuptText page = new sub_inuptText();
+            dlg_TMPL2 dlg = new dlg_TMPL2(page, "");
+            ((TextBox)typeof(sub_inuptText).GetField("tb_name", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text = "login_set";
+            typeof(sub_inuptText).GetMethod("btn_ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+            try
+            {
+                Assert.Equal(1, dlg.result);
+                JsonData sets = new JsonData();
+                Assert.True(processor.get_database(ref sets));
+                Assert.Contains("DC_data.db" + commonFunction.CELL_SEPARATOR + "login_set.db(DEFAULT)", sets["message"].ToString());
+                List<JsonData> users = new List<JsonData>();
+                Assert.Equal(2, processor.login_user_pswd("admin", "", ref users));
+                Assert.Single(users);
+                Assert.Equal(1, processor.create_database("login_set.db"));
+            }
+            finally
+            {
+                processor.save_database("DC_data.db(DEFAULT)" + commonFunction.CELL_SEPARATOR + "login_set.db" + commonFunction.CELL_SEPARATOR);
+            }
         }
     }
 }

@@ -60,8 +60,8 @@ namespace evdarix
             title.Font = sysInfo.TITLE_FONT;
             title.ForeColor = sysInfo.TITLE_COLOR;
             title.Width = CommonClass.commonFunction.widthForString(title.Text, title.Font, CreateGraphics());
-            title.Height = Convert.ToInt32(title.Font.GetHeight());
-            title.Top = (title_pl.Height - title.Height) / 2;
+            title.Height = title_pl.Height - btnSize * 2;
+            title.Top = btnSize;
             title.Left = btnSize * 4;
             title.setBg(evdarix.Properties.Resources.fr_title_bg);
 

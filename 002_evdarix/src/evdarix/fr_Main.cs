@@ -71,12 +71,12 @@ namespace evdarix
             title.Font = sysInfo.TITLE_FONT;
             title.ForeColor = sysInfo.TITLE_COLOR;
             title.Width = commonFunction.widthForString(title.Text, title.Font, CreateGraphics());
-            title.Height = Convert.ToInt32(title.Font.GetHeight());
-            title.Top = (title_pl.Height - title.Height) / 2;
+            int btnHeight = title_pl.Height - btnSize * 2;
+            title.Height = btnHeight;
+            title.Top = btnSize;
             title.Left = btnSize * 4;
             title.setBg(evdarix.Properties.Resources.main_title);
 
-            int btnHeight = title_pl.Height - btnSize * 2;
             //关闭：退出程序
             btn_close.Width = btnHeight;
             btn_close.Height = btnHeight;
@@ -88,7 +88,7 @@ namespace evdarix
             btn_logout.setText(evdarix.Properties.Resources.fr_Main_loadControls_zhuxiao);
             btn_logout.Font = sysInfo.TITLE_FONT;
             btn_logout.ForeColor = sysInfo.TITLE_COLOR;
-            btn_logout.Width = commonFunction.widthForString(btn_logout.Text, btn_logout.Font, CreateGraphics()) + btnSize * 4;
+            btn_logout.Width = btnHeight * 2;
             btn_logout.Height = btnHeight;
             btn_logout.Top = btnSize;
             btn_logout.Left = btn_close.Left - btn_logout.Width - btnSize;
@@ -99,8 +99,8 @@ namespace evdarix
             lb_loginuser.Font = sysInfo.TITLE_FONT;
             lb_loginuser.ForeColor = sysInfo.TITLE_COLOR;
             lb_loginuser.Width = commonFunction.widthForString(lb_loginuser.Text, lb_loginuser.Font, CreateGraphics());
-            lb_loginuser.Height = Convert.ToInt32(lb_loginuser.Font.GetHeight());
-            lb_loginuser.Top = (title_pl.Height - lb_loginuser.Height) / 2;
+            lb_loginuser.Height = btnHeight;
+            lb_loginuser.Top = btnSize;
             lb_loginuser.Left = btn_logout.Left - lb_loginuser.Width - btnSize * 4;
             lb_loginuser.setBg(evdarix.Properties.Resources.main_title);
 
