@@ -49,6 +49,7 @@ namespace tests
             Assert.True(processor.get_database(ref sets));
             Assert.Contains("DC_data.db(DEFAULT)", sets["message"].ToString());
         }
+
         [Fact]
         public void NewAccountSetBecomesTheOneInUse()
         {
