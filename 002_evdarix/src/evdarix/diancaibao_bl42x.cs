@@ -21,8 +21,6 @@ namespace evdarix
         private const string WXEXE = "WX.exe";
         private const string PROCNAME = "WX";
 
-        [DllImport("shell32.dll")]
-        private static extern int ShellExecute(int hwnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, int nShowCmd);
         public const int SW_SHOWNORMAL = 1;
         public static void processMessage(ref Message m)
         {
@@ -77,10 +75,12 @@ namespace evdarix
                             if (0 > ret)
                             {
                                 _result += "0 通讯失败!";
+                                break;
                             }
                             else if (3 == ret)
                             {
                                 _result += "0 用户名密码错误!";
+                                break;
                             }
 
                             JsonData loginUser = null;
@@ -791,7 +791,15 @@ namespace evdarix
 
             CommonClass.commonFunction.killProc(PROCNAME);
             hwnd_wxexe = System.IntPtr.Zero;
-            ShellExecute((int)handle, "open", Path.Combine(Application.StartupPath, WXEXE), handle.ToString(), Application.StartupPath, SW_SHOWNORMAL);
+            try
+            {
+                //ShellExecute 的替代（shell32 只在 Windows 上有）；和它一样，启动失败不抛出
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(Application.StartupPath, WXEXE), handle.ToString()) { WorkingDirectory = Application.StartupPath });
+            }
+            catch (Exception e)
+            {
+                CommonClass.commonFunction.runLog("startWXEXE " + WXEXE + " false! ERR:" + e.Message);
+            }
         }
 
         public static void stopWXEXE()
