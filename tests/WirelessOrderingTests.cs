@@ -94,6 +94,7 @@ namespace tests
             //login line: the user's 4-character login name from column 11, the password from column 16
             Assert.Equal("DL   121\r\n1 wx12", Request(5, "DL   121", "           wx12 123"));
             Assert.Equal("wx12", diancaibao_bl42x_diancaibao.find("121")["username"].ToString());
+            Assert.Contains("\"diancaibaobianhao\":\"121\"", File.ReadAllText(Path.Combine(Application.StartupPath, "diancaibaologin.txt")));
         }
 
         [Fact]

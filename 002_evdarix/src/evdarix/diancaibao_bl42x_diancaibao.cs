@@ -30,7 +30,7 @@ namespace evdarix
             String str = "[[";
             foreach (JsonData row in diancaibao_list)
             {
-                str = str + row.ToString()  + "],[";
+                str = str + row.ToJson()  + "],[";
             }
             if (str.EndsWith("],["))
             {
