@@ -414,11 +414,20 @@ namespace CommonClass
                 {
                     return -1;
                 }
+                int n = 0;
                 for (int i = 0; i < jd.Count; i++)
                 {
-                    list.Add(jd[i]);
+                    // A dish's required options come as [[{..}],[{..}]], or [[{}]] with none: inner
+                    // arrays give their objects, an empty object is no row.
+                    JsonData row = jd[i].IsArray && 0 < jd[i].Count ? jd[i][0] : jd[i];
+                    if (row.IsArray || (row.IsObject && 0 == row.Count))
+                    {
+                        continue;
+                    }
+                    list.Add(row);
+                    n++;
                 }
-                return jd.Count;
+                return n;
             }
             catch (Exception e)
             {
@@ -578,6 +587,8 @@ namespace CommonClass
             {
                 if (0 > align || (0 == align && left.Length > right.Length))
                 {
+                    // Trailing fill is not measured (GDI+ leaves trailing spaces out), so stop there.
+                    if (widthForString(left + s + right + fill, font, g) <= widthForString(left + s + right, font, g)) { break; }
                     right += fill;
                 }
                 else

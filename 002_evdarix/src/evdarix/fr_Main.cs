@@ -183,6 +183,11 @@ namespace evdarix
                         kuaican.ShowDialog(this);
                     }
                     break;
+                case Menus.huiyuan:
+                    sub_HuiYuan huiyuan = new sub_HuiYuan();
+                    showContent(huiyuan);
+                    huiyuan.loadControls();
+                    break;
                 case Menus.baobiao:
                     sub_BaoBiao baobiao = new sub_BaoBiao();
                     showContent(baobiao);

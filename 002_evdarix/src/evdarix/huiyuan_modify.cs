@@ -560,6 +560,8 @@ namespace evdarix
         }
         private void loadHuiyuanka(string kahao)
         {
+            // An empty number would match every member and card.
+            if (0 >= kahao.Length) { return; }
             //先读
             List<LitJson.JsonData> huiyuans = new List<LitJson.JsonData>();
             int ret = processor.getHuiyuan("", "", kahao, ref huiyuans);

@@ -1916,7 +1916,8 @@ namespace evdarix
 
         public static int modifyHuiyuan(LitJson.JsonData tmp)
         {
-            string cmd = appFunction.getCmd(appFunction.COMMAND_MODIFY_HUIYUAN, tmp["huiyuanid"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["telnum"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["shengfenzhen"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["kahao"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["paixuid"].ToString() + commonFunction.SOCKET_SEPARATOR + huiyuan.getValues_update(tmp) + commonFunction.SOCKET_SEPARATOR + huiyuanka.getValues(tmp, true));
+            // The server reads member id, card number, phone, ID number, sort number in this order.
+            string cmd = appFunction.getCmd(appFunction.COMMAND_MODIFY_HUIYUAN, tmp["huiyuanid"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["kahao"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["telnum"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["shengfenzhen"].ToString() + commonFunction.SOCKET_SEPARATOR + tmp["paixuid"].ToString() + commonFunction.SOCKET_SEPARATOR + huiyuan.getValues_update(tmp) + commonFunction.SOCKET_SEPARATOR + huiyuanka.getValues(tmp, true));
             SocketClient sc = new SocketClient();
             string response = sc.sendRequestAndGetResponse(cmd, sysInfo.serverip, sysInfo.serverport);
             string state = appFunction.getstate(response);

@@ -59,8 +59,8 @@ namespace evdarix
             this.baobiao_detail_pl.Controls.Add(this.dgv_order_new);
 
             // The default range runs from six months ago to the end of today.
-            this.dtp_starttime.Text = DateTime.Now.AddMonths(-6).ToString();
-            this.dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            this.dtp_starttime.Value = DateTime.Now.AddMonths(-6);
+            this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
 
@@ -668,7 +668,7 @@ namespace evdarix
                     return;
                 }
 
-                this.dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+                this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
                     this.btn_query_click();
                 return;
             }

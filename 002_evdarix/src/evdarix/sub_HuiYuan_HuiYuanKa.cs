@@ -43,8 +43,8 @@ namespace evdarix
             baobiao_detail_pl.Controls.Add(this.dgv_order_new);
 
             // The initial range runs from this moment one year ago to the end of today.
-            dtp_starttime.Text = DateTime.Now.AddYears(-1).ToString();
-            dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Now.AddYears(-1);
+            dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
 
@@ -599,7 +599,7 @@ namespace evdarix
 
                 // Before reloading from page 1, the end of the range moves to the end of today, so
                 // an end time set earlier does not hide the latest records.
-                dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+                dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
                 btn_query_click();
                 return;
             }
@@ -626,7 +626,7 @@ namespace evdarix
                     return;
                 }
 
-                dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+                dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
                 btn_query_click();
                 return;
             }

@@ -66,8 +66,8 @@ namespace evdarix
             this.dgv_order_new.CellDoubleClick += new DataGridViewCellEventHandler(this.dgv_order_new_CellDoubleClick);
             this.dgv_order_new.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dgv_order_new_CellMouseDown);
             this.baobiao_detail_pl.Controls.Add(this.dgv_order_new);
-            this.dtp_starttime.Text = DateTime.Now.AddMonths(-6).ToString();
-            this.dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            this.dtp_starttime.Value = DateTime.Now.AddMonths(-6);
+            this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
         protected override void Dispose(bool disposing)

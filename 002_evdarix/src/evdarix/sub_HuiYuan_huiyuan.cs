@@ -78,8 +78,8 @@ namespace evdarix
 
             // The default range starts one year back. The end uses the "today end" format so
             // records from later today still fall inside it.
-            this.dtp_starttime.Text = DateTime.Now.AddYears(-1).ToString();
-            this.dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+            this.dtp_starttime.Value = DateTime.Now.AddYears(-1);
+            this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
         /// <summary>
@@ -748,7 +748,7 @@ namespace evdarix
 
                 // The end time moves to the end of today before re-querying, so the refreshed
                 // range reaches the current day. The query restarts at page 0.
-                this.dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+                this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
 
                 btn_query_click();
 
@@ -795,7 +795,7 @@ namespace evdarix
                     return;
                 }
 
-                this.dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+                this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
 
                 btn_query_click();
 
@@ -825,7 +825,7 @@ namespace evdarix
                     return;
                 }
 
-                this.dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+                this.dtp_endtime.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
 
                 btn_query_click();
 
