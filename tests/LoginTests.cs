@@ -73,5 +73,17 @@ namespace tests
                 processor.save_database("DC_data.db(DEFAULT)" + commonFunction.CELL_SEPARATOR + "login_set.db" + commonFunction.CELL_SEPARATOR);
             }
         }
+
+        [Fact]
+        public void RightsComeThroughTheUsersRoles()
+        {
+            Assert.True(sub_SheZhi_right.hasRight_user("1", "9"));
+            JsonData waiter = user.create("", "login_waiter", "1", "", "", "", "", "", "", "", "", "", "0", "", "正常", "", "");
+            Assert.Equal(2, processor.addUser(waiter));
+            List<JsonData> users = new List<JsonData>();
+            processor.login_user_pswd("login_waiter", "1", ref users);
+            string id = users.Find(u => "login_waiter" == u["loginName"].ToString())["userId"].ToString();
+            Assert.False(sub_SheZhi_right.hasRight_user(id, "9"));
+        }
     }
 }
