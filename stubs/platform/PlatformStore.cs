@@ -31,7 +31,7 @@ namespace platform
         public const string SHOPORDERS = "shoporders";  // shopid, danhao, seatlst, jifenma, totalmoney, danstate, state, userid, zhekou, updateTime
         public const string ORDERS = "orders";          // id, shopid, danhao, ..., items[]
         public const string COUPONS = "coupons";        // id, shopid, user_id, promotion_name, discount, state, danhao
-        public const string VERSIONS = "versions";      // version_type, version_name, url
+        public const string VERSIONS = "versions";      // version_type, version_name, url, checkdate
 
         static readonly string[] LISTS = { USERS, SHOPS, REGS, SERVICES, SEATS, FOODTYPES, FOODS, TAKINGS, SHOPORDERS, ORDERS, COUPONS, VERSIONS };
 

@@ -293,7 +293,13 @@ namespace platform
             {
                 if (0 < compareVersion(PlatformStore.s(v, "version_name"), vname))
                 {
-                    rows.Add(PlatformStore.copy(v, "version_type", "version_name", "url"));
+                    // the column names the terminal reads (evdarix version.versiontype, versionname, versionurl, versiondate)
+                    JsonData row = PlatformStore.newObject();
+                    row["client_type"] = PlatformStore.s(v, "version_type");
+                    row["mhtversion"] = PlatformStore.s(v, "version_name");
+                    row["filepath"] = PlatformStore.s(v, "url");
+                    row["checkdate"] = PlatformStore.s(v, "checkdate");
+                    rows.Add(row);
                 }
             }
             return okList(rows);
@@ -301,6 +307,9 @@ namespace platform
 
         static int compareVersion(string a, string b)
         {
+            // the programs' version names carry this prefix (sysInfo.VERSION)
+            a = a.Replace("rensanex_obrotix_cy_", "");
+            b = b.Replace("rensanex_obrotix_cy_", "");
             string[] pa = a.Split('.');
             string[] pb = b.Split('.');
             for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
@@ -725,7 +734,10 @@ namespace platform
             List<JsonData> rows = new List<JsonData>();
             foreach (JsonData c in st.findAll(PlatformStore.COUPONS, x => PlatformStore.s(x, "shopid") == shopid && PlatformStore.s(x, "user_id") == uid && "0" == PlatformStore.s(x, "state")))
             {
-                rows.Add(PlatformStore.copy(c, "id", "user_id", "promotion_name", "discount"));
+                // the terminal reads the id as mhtweixingcoupon.couponid
+                JsonData row = PlatformStore.copy(c, "user_id", "promotion_name", "discount");
+                row["couponid"] = PlatformStore.s(c, "id");
+                rows.Add(row);
             }
             return okList(rows);
         }
@@ -1000,6 +1012,7 @@ namespace platform
             v["version_type"] = arg(a, "version_type");
             v["version_name"] = arg(a, "version_name");
             v["url"] = arg(a, "url");
+            v["checkdate"] = PlatformStore.now();
             st.list(PlatformStore.VERSIONS).Add(v);
             dirty = true;
             return ok(PlatformStore.copy(v, "version_type", "version_name", "url"));

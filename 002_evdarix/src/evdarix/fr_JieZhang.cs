@@ -840,6 +840,7 @@ namespace evdarix
                 {
                     if (0 < listRet.Count)
                     {
+                        this.currentorder.obrotix_coupon = listRet;
                         this.mlb_obrotix_youhuiquan = new CommonClass.myLabel();
                         this.mlb_obrotix_youhuiquan.BackColor = color;
                         this.mlb_obrotix_youhuiquan.Top = num2 + (num4 * myctls.Count);

@@ -968,7 +968,7 @@ namespace evdarix
             _totalMoney = 0;
             foreach (order_fooditem of in fooditems)
             {
-                _totalMoney += of._price;
+                _totalMoney += of._price * of._count;
             }
 
             return _totalMoney;

@@ -1247,7 +1247,7 @@ namespace evdarix
                 neworder._custom_nichen = obrotix_od[0]["nichen"].ToString();
                 neworder._danhao = od.orderid;
 
-                neworder._danhao = od.sourcetype;
+                neworder._sourceType = od.sourcetype;
 
                 JsonData jd_od = new JsonData();
                 jd_od["seatName"] = od.seatname;
