@@ -48,6 +48,7 @@ namespace evdarix
 
         private void fr_Main_Load(object sender, EventArgs e)
         {
+            currentInfo.current_shopinfo = appFunction.loadShopInfo();
             loadControls();
         }
 
