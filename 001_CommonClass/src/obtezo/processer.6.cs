@@ -77,8 +77,9 @@ namespace obtezo
             //查询sql
             string sql = string.Empty;
             DataSet ds = null;
-            //判断是否是大类
-            if ("1" == state)
+            //判断是否是大类: the category itself ("0") may go only once its child categories are
+            // gone; "1" is the request that removes those children.
+            if ("0" == state)
             {
                 //查询数据
                 sql = "select * from " +

@@ -400,7 +400,7 @@ namespace evdarix
                     ccb_foodtype.Items.Add(tmp_foodtype["sjclName"].ToString());
                     foodtypeid_lst.Add(tmp_foodtype["sjclId"].ToString());
 
-                    if ("sjclId" == tmp_foodtype["sjclId"].ToString())
+                    if (fd._foodtypeid == tmp_foodtype["sjclId"].ToString())
                     {
                         ccb_foodtype.Text = tmp_foodtype["sjclName"].ToString();
                     }

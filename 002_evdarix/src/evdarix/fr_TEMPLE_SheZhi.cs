@@ -58,8 +58,8 @@ namespace evdarix
             title.Font = sysInfo.TITLE_FONT;
             title.ForeColor = sysInfo.TITLE_COLOR;
             title.Width = CommonClass.commonFunction.widthForString(title.Text, title.Font, CreateGraphics());
-            title.Height = System.Convert.ToInt32(title.Font.GetHeight());
-            title.Top = (title_pl.Height - title.Height) / 2;
+            title.Height = title_pl.Height - btnSize * 2;
+            title.Top = btnSize;
             title.setBg(evdarix.Properties.Resources.fr_title_bg);
 
             // Buttons are square and inset by btnSize at the top and bottom of the title bar.
@@ -75,8 +75,8 @@ namespace evdarix
             lb_loginuser.Font = sysInfo.TITLE_FONT;
             lb_loginuser.ForeColor = sysInfo.TITLE_COLOR;
             lb_loginuser.Width = CommonClass.commonFunction.widthForString(lb_loginuser.Text, lb_loginuser.Font, CreateGraphics());
-            lb_loginuser.Height = System.Convert.ToInt32(lb_loginuser.Font.GetHeight());
-            lb_loginuser.Top = (title_pl.Height - lb_loginuser.Height) / 2;
+            lb_loginuser.Height = btnSizeHeight;
+            lb_loginuser.Top = btnSize;
             // Leaves room for both button slots even though btn_min is hidden. Example: btnSize 2
             // and a 40-high bar give 36-wide buttons, so the label ends 80 pixels from the right
             // edge.

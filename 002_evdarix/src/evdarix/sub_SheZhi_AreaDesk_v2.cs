@@ -387,8 +387,8 @@ namespace evdarix
         private void loadDgv_area_items()
         {
             DataTable dt = new DataTable();
-            // ret below 0 means failure and a message is shown. ret of 0 returns without touching
-            // the grid, so the previous rows stay bound. Only a positive ret rebinds.
+            // ret below 0 means failure and a message is shown. ret of 0 (the last area deleted)
+            // empties the grid. Only a positive ret rebinds.
             int ret = processor.getArea(ref dt);
 
             if (0 > ret)
@@ -398,6 +398,7 @@ namespace evdarix
             }
             if (0 == ret)
             {
+                dgv_area_items.DataSource = null;
                 return;
             }
             dgv_area_items.DataSource = dt;
@@ -432,6 +433,7 @@ namespace evdarix
             }
             if (0 == ret)
             {
+                dgv_desktop_items.DataSource = null;
                 return;
             }
             dgv_desktop_items.DataSource = dt;

@@ -132,7 +132,7 @@ namespace evdarix
 
         /// <summary>
         /// Result codes from getFoodType: negative means failure and gets a message; 0 means there
-        /// are no categories, and the tree is left with no nodes at all, not even the root.
+        /// are no categories, and the tree holds only the root, under which the first is added.
         /// </summary>
         private void loadCaiLei()
         {
@@ -145,11 +145,6 @@ namespace evdarix
             if (0 > res)
             {
                 MessageBox.Show(this, Properties.Resources.caiping_detail_ccb_foodtype_Click_caileijiazaishibai, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
-                return;
-            }
-
-            if (0 == res)
-            {
                 return;
             }
 
@@ -752,8 +747,8 @@ namespace evdarix
         }
 
         /// <summary>
-        /// Loads all dishes with no filters. A negative result shows a message and 0 returns before
-        /// anything is bound.
+        /// Loads all dishes with no filters. A negative result shows a message and 0 (the last dish
+        /// deleted) empties the grid.
         /// </summary>
         private void loadDgv_caiping_items()
         {
@@ -769,6 +764,7 @@ namespace evdarix
 
             if (0 == res)
             {
+                dgv_caiping_items.DataSource = null;
                 return;
             }
 

@@ -233,8 +233,8 @@ namespace evdarix
 
             int result = processor.getTeshuyaoqiu(ref dt);
 
-            // A negative result shows an error. Zero returns before binding, so any rows bound
-            // earlier stay in the grid.
+            // A negative result shows an error. Zero means no request is left (for example after
+            // deleting the last one), so the grid is emptied.
             if (0 > result)
             {
                 MessageBox.Show(this, Properties.Resources.diancai_teshuyaoqiu_loadTe_jiazaishibai, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
@@ -242,6 +242,7 @@ namespace evdarix
             }
             else if (0 == result)
             {
+                dgv_tei_items.DataSource = null;
                 return;
             }
 

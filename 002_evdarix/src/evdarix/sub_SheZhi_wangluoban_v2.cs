@@ -45,7 +45,7 @@ namespace evdarix
             gb_wangluoban.Controls.Add(mlb_title_serverip);
             mlb_title_serverip.setText(Properties.Resources.sub_SheZhi_wangluoban_wufuqidizhi, ContentAlignment.MiddleLeft);
             mlb_title_serverip.Width = CommonClass.commonFunction.widthForString(mlb_title_serverip.Text, mlb_title_serverip.Font, this.CreateGraphics());
-            mlb_title_serverip.Height = mlb_title_serverip.Font.Height;
+            mlb_title_serverip.Height = mlb_title_serverip.Font.Height * 2;
             mlb_title_serverip.Top = paddingTopBottom;
             mlb_title_serverip.Left = control_paddingLeftRight;
             mlb_title_serverip.BackColor = fr_TEMPLE_SheZhi.CONTENT_BACKCOLOR;
@@ -55,7 +55,7 @@ namespace evdarix
             mlb_serverip.setText(sysInfo.serverip);
             mlb_serverip.Font = new System.Drawing.Font("宋体", CommonClass.ctlLayout.getLength(14));
             mlb_serverip.Width = CommonClass.commonFunction.widthForString(mlb_serverip.Text, mlb_serverip.Font, this.CreateGraphics());
-            mlb_serverip.Height = mlb_serverip.Font.Height;
+            mlb_serverip.Height = mlb_serverip.Font.Height * 2;
             mlb_serverip.Left = mlb_title_serverip.Right;
             // Centres the address on the title row; a title 4 pixels taller moves it down 2, and
             // integer division drops an odd pixel.

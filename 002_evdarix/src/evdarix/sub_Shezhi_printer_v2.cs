@@ -88,7 +88,7 @@ namespace evdarix
             pl_content_jiezhang.Controls.Add(lb_1);
             lb_1.setText(tabnames[0]);
             lb_1.Width = commonFunction.widthForString(lb_1.Text, lb_1.Font, this.CreateGraphics());
-            lb_1.Height = lb_1.Font.Height;
+            lb_1.Height = lb_1.Font.Height * 2;
             lb_1.Top = ctlLayout.getLength(20);
             lb_1.Left = ctlLayout.getLength(20);
 
@@ -107,7 +107,7 @@ namespace evdarix
             pl_content_jiezhang.Controls.Add(lb_2);
             lb_2.setText("每次结账时打印");
             lb_2.Width = commonFunction.widthForString(lb_2.Text, lb_2.Font, this.CreateGraphics());
-            lb_2.Height = lb_2.Font.Height;
+            lb_2.Height = lb_2.Font.Height * 2;
             lb_2.Top = lb_1.Bottom + ctlLayout.getLength(20);
             lb_2.Left = ctlLayout.getLength(20);
 
@@ -128,7 +128,7 @@ namespace evdarix
             pl_content_jiezhang.Controls.Add(lb_3);
             lb_3.setText("张标签");
             lb_3.Width = commonFunction.widthForString(lb_3.Text, lb_3.Font, this.CreateGraphics());
-            lb_3.Height = lb_3.Font.Height;
+            lb_3.Height = lb_3.Font.Height * 2;
             lb_3.Top = lb_2.Top;
             lb_3.Left = cbb_printcounts_jiezhang.Right;
 
