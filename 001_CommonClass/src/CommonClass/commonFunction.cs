@@ -558,7 +558,12 @@ namespace CommonClass
         #region 界面
         public static int widthForString(string s, Font font, Graphics g)
         {
-            return (int)Math.Ceiling(g.MeasureString(s, font).Width);
+            // Trailing spaces count too: formatString pads with them until the width is reached.
+            using (StringFormat sf = new StringFormat(StringFormat.GenericDefault))
+            {
+                sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+                return (int)Math.Ceiling(g.MeasureString(s, font, int.MaxValue, sf).Width);
+            }
         }
 
         /// <summary>

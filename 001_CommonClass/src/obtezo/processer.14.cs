@@ -242,7 +242,7 @@ namespace obtezo
                 return;
             }
 
-            if ((0 > sName.Length) || (0 > tel.Length) || (0 > yudingDate.Length))
+            if ((0 >= sName.Length) || (0 >= tel.Length) || (0 >= yudingDate.Length))
             {
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！")
                             + commonFunction.SOCKET_SEPARATOR;

@@ -15,6 +15,7 @@ namespace evdarix
         {
             public const string diandan = "点单";
             public const string kuaican = "快餐";
+            public const string yuding = "预订";
             public const string huiyuan = "会员";
             public const string baobiao = "报表";
             public const string yuangongjixiao = "员工绩效";
@@ -128,6 +129,7 @@ namespace evdarix
             menu_btn_lst.Clear();
             addMenu(Menus.diandan, evdarix.Properties.Resources.main_menu_diandan, evdarix.Properties.Resources.main_menu_diandan_down, evdarix.Properties.Resources.main_menu_diandan_cover);
             addMenu(Menus.kuaican, evdarix.Properties.Resources.main_menu_kuaican, evdarix.Properties.Resources.main_menu_kuaican_down, evdarix.Properties.Resources.main_menu_kuaican_cover);
+            addMenu(Menus.yuding, evdarix.Properties.Resources.main_menu_yuding, evdarix.Properties.Resources.main_menu_yuding_down, evdarix.Properties.Resources.main_menu_yuding_cover);
             addMenu(Menus.huiyuan, evdarix.Properties.Resources.main_menu_huiyuan, evdarix.Properties.Resources.main_menu_huiyuan_down, evdarix.Properties.Resources.main_menu_huiyuan_cover);
             addMenu(Menus.baobiao, evdarix.Properties.Resources.main_menu_baobiao, evdarix.Properties.Resources.main_menu_baobiao_down, evdarix.Properties.Resources.main_menu_baobiao_cover);
             addMenu(Menus.yuangongjixiao, evdarix.Properties.Resources.main_menu_yuangongjixiao, evdarix.Properties.Resources.main_menu_yuangongjixiao_down, evdarix.Properties.Resources.main_menu_yuangongjixiao_cover);
@@ -182,6 +184,9 @@ namespace evdarix
                     {
                         kuaican.ShowDialog(this);
                     }
+                    break;
+                case Menus.yuding:
+                    showContent(new yuding.sub_yuding_record());
                     break;
                 case Menus.baobiao:
                     sub_BaoBiao baobiao = new sub_BaoBiao();

@@ -864,9 +864,45 @@ namespace evdarix.Properties {
             }
         }
 
+        internal static string sub_yuding_record_btn_save_Click_shurudianhua {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_btn_save_Click_shurudianhua", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_btn_save_Click_shuruxingming {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_btn_save_Click_shuruxingming", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_btn_save_Click_yudingchenggong {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_btn_save_Click_yudingchenggong", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_btn_save_Click_yudingshibai {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_btn_save_Click_yudingshibai", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_getYuding_huoqushibai {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_getYuding_huoqushibai", resourceCulture);
+            }
+        }
+
         internal static string sub_yuding_record_initPagectls_yuding_ye {
             get {
                 return ResourceManager.GetString("sub_yuding_record_initPagectls_yuding_ye", resourceCulture);
+            }
+        }
+
+        internal static string sub_yuding_record_yudingshezhi {
+            get {
+                return ResourceManager.GetString("sub_yuding_record_yudingshezhi", resourceCulture);
             }
         }
 

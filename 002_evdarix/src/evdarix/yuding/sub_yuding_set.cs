@@ -18,7 +18,8 @@ namespace evdarix.yuding
             // A result of 2 means the settings were read. Any other result leaves both boxes at
             // the designer defaults of "3" and "0.5".
             int result = evdarix.processor.yuding_get_timeset(ref  timeset);
-            if (2 == result)
+            // With no settings saved yet the reply is an empty list, not a record.
+            if (2 == result && timeset.IsObject)
             {
                 String tiqian = timeset["tiqian"].ToString().Trim();
                 String yanchi = timeset["yanchi"].ToString().Trim();
