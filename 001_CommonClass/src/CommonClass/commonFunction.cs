@@ -567,7 +567,12 @@ namespace CommonClass
         #region 界面
         public static int widthForString(string s, Font font, Graphics g)
         {
-            return (int)Math.Ceiling(g.MeasureString(s, font).Width);
+            // Trailing spaces count too: formatString pads with them until the width is reached.
+            using (StringFormat sf = new StringFormat(StringFormat.GenericDefault))
+            {
+                sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+                return (int)Math.Ceiling(g.MeasureString(s, font, int.MaxValue, sf).Width);
+            }
         }
 
         /// <summary>
@@ -587,8 +592,6 @@ namespace CommonClass
             {
                 if (0 > align || (0 == align && left.Length > right.Length))
                 {
-                    // Trailing fill is not measured (GDI+ leaves trailing spaces out), so stop there.
-                    if (widthForString(left + s + right + fill, font, g) <= widthForString(left + s + right, font, g)) { break; }
                     right += fill;
                 }
                 else
