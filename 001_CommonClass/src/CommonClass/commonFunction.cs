@@ -414,11 +414,26 @@ namespace CommonClass
                 {
                     return -1;
                 }
+                int n = 0;
                 for (int i = 0; i < jd.Count; i++)
                 {
-                    list.Add(jd[i]);
+                    // The "[[{..}],[{..}]]" form (dish options, the empty answer "[[{}]]"): the rows
+                    // sit in inner arrays, and an empty row is no row.
+                    for (int j = 0; jd[i].IsArray && j < jd[i].Count; j++)
+                    {
+                        if (0 < jd[i][j].Count)
+                        {
+                            list.Add(jd[i][j]);
+                            n++;
+                        }
+                    }
+                    if (!jd[i].IsArray)
+                    {
+                        list.Add(jd[i]);
+                        n++;
+                    }
                 }
-                return jd.Count;
+                return n;
             }
             catch (Exception e)
             {

@@ -467,17 +467,18 @@ namespace obtezo
             }
             try
             {
-                // For example, pageId 2 and pageSize 10 give startId 20 and rowNum 9. A
-                // non-numeric value or an int overflow throws and returns false.
+                // For example, pageId 2 and pageSize 10 give startId 20 and rowNum 10: the
+                // callers page with SQLite's "limit startId,rowNum", which takes rowNum as a row
+                // count. A non-numeric value or an int overflow throws and returns false.
                 startId = Convert.ToInt32(pageId) * Convert.ToInt32(pageSize);
-                rowNum = Convert.ToInt32(pageSize) - 1;
+                rowNum = Convert.ToInt32(pageSize);
             }
             catch
             {
                 return false;
             }
-            // A pageSize of 1 gives rowNum 0 and is rejected. A negative startId, from a negative
-            // page number or size, is rejected too.
+            // A pageSize of 0 or less is rejected. A negative startId, from a negative page
+            // number or size, is rejected too.
             if (0 > startId || 0 >= rowNum)
             {
                 return false;

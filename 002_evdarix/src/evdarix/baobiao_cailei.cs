@@ -38,8 +38,8 @@ namespace evdarix
 
             // The range starts from today's start and end as defined by the commonDefine format
             // strings.
-            dtp_starttime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(DateTime.Now.ToString(commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end));
         }
 
         #region 组件设计器生成的代码

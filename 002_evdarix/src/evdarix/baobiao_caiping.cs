@@ -47,8 +47,8 @@ namespace evdarix
             baobiao_detail_pl.Controls.Add((Control)dgv_order_new);
             System.DateTime currentTime = new System.DateTime();
             currentTime = System.DateTime.Now;
-            dtp_starttime.Text = currentTime.ToString(commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = currentTime.ToString(commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(currentTime.ToString(commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(currentTime.ToString(commonDefine.dateTime_formatString_today_end));
 
         }
         #region 加载控件

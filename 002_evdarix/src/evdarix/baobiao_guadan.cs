@@ -42,8 +42,8 @@ namespace evdarix
             dgv_order_new.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dgv_order_new_CellMouseDown);
             baobiao_detail_pl.Controls.Add(this.dgv_order_new);
 
-            dtp_starttime.Text = System.DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = System.DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(System.DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(System.DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end));
         }
 
         private void loadControls()

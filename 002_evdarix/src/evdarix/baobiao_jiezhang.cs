@@ -51,8 +51,8 @@ namespace evdarix
             dgv_order_new.CellMouseDown += new DataGridViewCellMouseEventHandler(dgv_order_new_CellMouseDown);
             this.baobiao_detail_pl.Controls.Add(this.dgv_order_new);
 
-            dtp_starttime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(DateTime.Now.ToString(commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end));
         }
 
         /// <summary>

@@ -60,8 +60,8 @@ namespace evdarix
             dgv_order_new.CellMouseDown += new DataGridViewCellMouseEventHandler(dgv_order_new_CellMouseDown);
             baobiao_detail_pl.Controls.Add(dgv_order_new); 
             // Defaults the span to today using the shared format strings.
-            dtp_starttime.Text = System.DateTime.Now.ToString(commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = System.DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(System.DateTime.Now.ToString(commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(System.DateTime.Now.ToString(commonDefine.dateTime_formatString_today_end));
         }
 
         //控件布局

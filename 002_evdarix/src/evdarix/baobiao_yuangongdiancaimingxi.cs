@@ -37,8 +37,8 @@ namespace evdarix
 
             baobiao_detail_pl.Controls.Add(dgv_order_new);
 
-            dtp_starttime.Text = DateTime.Now.AddDays(-30).ToString(CommonClass.commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(DateTime.Now.AddDays(-30).ToString(CommonClass.commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end));
         }
 
         /// <summary>

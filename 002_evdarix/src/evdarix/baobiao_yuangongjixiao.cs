@@ -106,8 +106,8 @@ namespace evdarix
             #endregion
             #region 查询条件设置
             // The default range is the last 30 days ending now.
-            dtp_starttime.Text = DateTime.Now.AddDays(-30).ToString(CommonClass.commonDefine.dateTime_formatString_today);
-            dtp_endtime.Text = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end);
+            dtp_starttime.Value = DateTime.Parse(DateTime.Now.AddDays(-30).ToString(CommonClass.commonDefine.dateTime_formatString_today));
+            dtp_endtime.Value = DateTime.Parse(DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString_today_end));
             #endregion
         }
 

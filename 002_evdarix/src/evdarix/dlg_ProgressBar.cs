@@ -126,8 +126,11 @@ namespace evdarix
                 pb_Schedule.Invoke(note5);
             }
 
+            // Dispose rather than Close: the export threads show their message box right after
+            // closedlg, and under Mono a modal box on another thread makes Close a no-op, which
+            // left this window on screen.
             Myinvoke note6 = new Myinvoke(() => {
-                Close();
+                Dispose();
             });
             this.Invoke(note6);
         }
