@@ -417,15 +417,21 @@ namespace CommonClass
                 int n = 0;
                 for (int i = 0; i < jd.Count; i++)
                 {
-                    // A dish's required options come as [[{..}],[{..}]], or [[{}]] with none: inner
-                    // arrays give their objects, an empty object is no row.
-                    JsonData row = jd[i].IsArray && 0 < jd[i].Count ? jd[i][0] : jd[i];
-                    if (row.IsArray || (row.IsObject && 0 == row.Count))
+                    // The "[[{..}],[{..}]]" form (dish options, the empty answer "[[{}]]"): the rows
+                    // sit in inner arrays, and an empty row is no row.
+                    for (int j = 0; jd[i].IsArray && j < jd[i].Count; j++)
                     {
-                        continue;
+                        if (0 < jd[i][j].Count)
+                        {
+                            list.Add(jd[i][j]);
+                            n++;
+                        }
                     }
-                    list.Add(row);
-                    n++;
+                    if (!jd[i].IsArray)
+                    {
+                        list.Add(jd[i]);
+                        n++;
+                    }
                 }
                 return n;
             }
