@@ -394,8 +394,13 @@ namespace CommonClass
         {
             try
             {
+                //一行的数组取其行；空数组里没有对象
                 JsonData jd = findJson(text);
-                obj = jd.IsArray && 0 < jd.Count ? jd[0] : jd;
+                if (jd.IsArray && 0 == jd.Count)
+                {
+                    return false;
+                }
+                obj = jd.IsArray ? jd[0] : jd;
                 return true;
             }
             catch (Exception e)
