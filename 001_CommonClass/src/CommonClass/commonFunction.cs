@@ -414,11 +414,19 @@ namespace CommonClass
                 {
                     return -1;
                 }
+                int n = 0;
                 for (int i = 0; i < jd.Count; i++)
                 {
-                    list.Add(jd[i]);
+                    // 菜品必选项等以 [[{..}],[{..}]] 保存，每项外套一层数组；[[{}]] 表示没有项
+                    JsonData item = jd[i].IsArray && 0 < jd[i].Count ? jd[i][0] : jd[i];
+                    if (item.IsArray || (item.IsObject && 0 == item.Count))
+                    {
+                        continue;
+                    }
+                    list.Add(item);
+                    n++;
                 }
-                return jd.Count;
+                return n;
             }
             catch (Exception e)
             {
@@ -476,12 +484,21 @@ namespace CommonClass
 
         public static PaperSize getPrinterPageSize(string printer)
         {
-            PrinterSettings ps = new PrinterSettings();
-            if (!string.IsNullOrEmpty(printer))
+            try
             {
-                ps.PrinterName = printer;
+                PrinterSettings ps = new PrinterSettings();
+                if (!string.IsNullOrEmpty(printer))
+                {
+                    ps.PrinterName = printer;
+                }
+                return ps.DefaultPageSettings.PaperSize;
             }
-            return ps.DefaultPageSettings.PaperSize;
+            catch (Exception e)
+            {
+                // 打印机不存在时不抛出，交给 print 报告打印失败
+                runLog("getPrinterPageSize " + printer + " false! ERR:" + e.Message);
+                return new PaperSize();
+            }
         }
 
         public static int print(printlabel label, bool preview)
@@ -515,7 +532,7 @@ namespace CommonClass
             catch (Exception e)
             {
                 runLog("print false! ERR:" + e.Message);
-                return 0;
+                return -1;
             }
         }
 
@@ -574,7 +591,10 @@ namespace CommonClass
                 }
             }
             string left = string.Empty, right = string.Empty;
-            while (0 < fill.Length && widthForString(left + s + right + fill, font, g) <= width)
+            // 尾部的填充也要量进去（MeasureString 默认不计尾部空格，靠左填充会一直循环）
+            StringFormat sf = new StringFormat(StringFormat.GenericDefault);
+            sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+            while (0 < fill.Length && g.MeasureString(left + s + right + fill, font, PointF.Empty, sf).Width <= width)
             {
                 if (0 > align || (0 == align && left.Length > right.Length))
                 {

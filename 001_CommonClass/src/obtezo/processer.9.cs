@@ -476,11 +476,11 @@ namespace obtezo
 
                 condition = condition.Substring(npos + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
                 npos = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                list3 = condition.Substring(0, npos).Trim();
+                list4 = condition.Substring(0, npos).Trim();
 
                 condition = condition.Substring(npos + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
                 npos = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                list4 = condition.Substring(0, npos).Trim();
+                list5 = condition.Substring(0, npos).Trim();
 
                 condition = condition.Substring(npos + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
                 npos = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
@@ -488,7 +488,7 @@ namespace obtezo
 
                 condition = condition.Substring(npos + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
                 npos = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                list5 = condition.Substring(0, npos).Trim();
+                list3 = condition.Substring(0, npos).Trim();
 
                 condition = condition.Substring(npos + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
                 npos = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);

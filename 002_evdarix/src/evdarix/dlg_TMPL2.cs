@@ -44,9 +44,6 @@ namespace evdarix
             int title_height = CommonClass.ctlLayout.getLength(40);
             int btnSize = CommonClass.ctlLayout.getLength(2);
 
-            content_pl.Controls.Add(content_ctl);
-            content_ctl.Left = 0;
-            content_ctl.Top = 0;
             this.Width = content_ctl.Width;
             this.Height = content_ctl.Height + title_height;
 
@@ -75,6 +72,10 @@ namespace evdarix
             content_pl.Height = content_ctl.Height;
             content_pl.Top = title_pl.Bottom;
             content_pl.Left = 0;
+            // 内容区先定好大小再放入内容：内容的 Load 里会按 Parent 的大小布局
+            content_pl.Controls.Add(content_ctl);
+            content_ctl.Left = 0;
+            content_ctl.Top = 0;
         }
 
         private void btn_close_Click(object sender, EventArgs e)

@@ -1309,7 +1309,7 @@ namespace evdarix
                     rightmenu_pl.BringToFront();
                     rightmenu_pl.onMouseLeave(rightmenu_pl_MouseLeave);
                 };
-                rightmenu_pl.Invoke(inv);
+                rightmenu_pl.Parent.Invoke(inv);
             }            
         }
 

@@ -1124,7 +1124,7 @@ namespace evdarix
                     rightmenu_pl.onMouseLeave(new EventHandler(rightmenu_pl_MouseLeave));
 
                 };
-            rightmenu_pl.Invoke(mi);
+            rightmenu_pl.Parent.Invoke(mi);
         }
         private delegate void MyInvoke();
         private void createWork_rightmenu(string[] items)

@@ -1213,7 +1213,7 @@ namespace evdarix
                 rightmenu_pl.BringToFront();
                 rightmenu_pl.onMouseLeave(new EventHandler(rightmenu_pl_MouseLeave));
             });
-            rightmenu_pl.Invoke(mi);
+            rightmenu_pl.Parent.Invoke(mi);
         }
 
 

@@ -1138,7 +1138,7 @@ namespace evdarix
 
             });
             // Showing and positioning the menu must also run on the UI thread, hence this Invoke.
-            this.rightmenu_pl.Invoke(myinvoke);
+            this.rightmenu_pl.Parent.Invoke(myinvoke);
         }
         /// <summary>
         /// 点菜

@@ -338,7 +338,7 @@ namespace evdarix
             List<JsonData> lst = new List<JsonData>();
             // An empty type asks for this right by id alone; any positive count means the user
             // holds it.
-            int num = processor.getRightsByTypeAndId(string.Empty, userid, regedFunction_rightid, ref lst);
+            int num = processor.getRightsByTypeAndId_V2(string.Empty, userid, regedFunction_rightid, ref lst);
             if (0 < num) 
             { 
                 return true; 
