@@ -496,12 +496,21 @@ namespace CommonClass
 
         public static PaperSize getPrinterPageSize(string printer)
         {
-            PrinterSettings ps = new PrinterSettings();
-            if (!string.IsNullOrEmpty(printer))
+            try
             {
-                ps.PrinterName = printer;
+                PrinterSettings ps = new PrinterSettings();
+                if (!string.IsNullOrEmpty(printer))
+                {
+                    ps.PrinterName = printer;
+                }
+                return ps.DefaultPageSettings.PaperSize;
             }
-            return ps.DefaultPageSettings.PaperSize;
+            catch (Exception e)
+            {
+                // 打印机不存在时不抛出，交给 print 报告打印失败
+                runLog("getPrinterPageSize " + printer + " false! ERR:" + e.Message);
+                return new PaperSize();
+            }
         }
 
         public static int print(printlabel label, bool preview)
@@ -535,7 +544,7 @@ namespace CommonClass
             catch (Exception e)
             {
                 runLog("print false! ERR:" + e.Message);
-                return 0;
+                return -1;
             }
         }
 
