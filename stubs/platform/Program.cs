@@ -1,4 +1,4 @@
-// Stand-in for the online platform ("棉花糖" platform, /mianhuatang_phone/) that the server obtezo and the
+// Stand-in for the online platform (/mianhuatang_phone/) that the server obtezo and the
 // terminal evdarix call over HTTP. Not the real platform: it keeps only what the two programs send and read.
 // This file: the HTTP listener, the endpoints (with their "type" numbers) and the admin calls used by tests.
 //
