@@ -124,7 +124,7 @@ namespace CommonClass
                 commonFunction.setToConfigFile(userConfig.userConfigFile, "checkmessage_addr", userConfig.checkmessage_addr);
             }
 
-            //棉花糖平台的地址
+            //网上平台的地址
             string serverpath = commonFunction.getFromConfigFile(userConfig.userConfigFile, "serverpath");
             if (0 < serverpath.Length)
             {

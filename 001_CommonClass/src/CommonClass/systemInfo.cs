@@ -11,7 +11,7 @@ namespace CommonClass
         public static string databaselist = "DC_data.db(DEFAULT)";
         public static string strConnection = "data source=" + Application.StartupPath + "\\DC_data.db";
 
-        //绑定的棉花糖店铺序号
+        //绑定的网上店铺序号
         public static string strShopid = string.Empty;
 
         //终端拼出的 SQL 里代表当前时间的占位符

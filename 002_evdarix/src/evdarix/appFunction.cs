@@ -15,7 +15,7 @@ namespace evdarix
 {
     class appFunction
     {
-        #region 请求编号：发给服务端的与 request_cmd 的同名请求相同，发给棉花糖平台的与 processor.CMD_Client_* 相同
+        #region 请求编号：发给服务端的与 request_cmd 的同名请求相同，发给网上平台的与 processor.CMD_Client_* 相同
         public const UInt64 COMMAND_GET_VERSION = request_cmd.EXCUTE_CHECK_VERSION;
         public const UInt64 COMMAND_GET_ADV = request_cmd.EXCUTE_GET_ADV;
         public const UInt64 COMMAND_GET_DATABASE = request_cmd.EXCUTE_GET_DATABASE;
@@ -142,7 +142,7 @@ namespace evdarix
         public const UInt64 COMMAND_CYXT_GET_SHOPORDER = request_cmd.OBROTIX_EXCUTE_WEIXING_GET_JIFENZHEKOU;
         public const UInt64 COMMAND_CYXT_GET_EXTRA_YOUHUIQUAN = request_cmd.EXCUTE_WEIXING_GET_YOUHUIQUAN;
         public const UInt64 COMMAND_CYXT_USE_EXTRA_YOUHUIQUAN = request_cmd.EXCUTE_WEIXING_SAVE_YOUHUIQUAN;
-        //棉花糖平台各接口的操作类型（type=）
+        //网上平台各接口的操作类型（type=）
         public const int TYPE_GET_VERSION_URL = 101;
         public const int TYPE_OBROTIX_ORDER_CHECKMSG = 102;
         public const int TYPE_OBROTIX_ORDER_HEART_BEAT = 103;
@@ -166,7 +166,7 @@ namespace evdarix
         {
             commonFunction.runLog("loadCfg start...");
 
-            //棉花糖平台的地址（网络检查时由 SERVERTIP 重组 SERVERPATH）
+            //网上平台的地址（网络检查时由 SERVERTIP 重组 SERVERPATH）
             string serverpath = commonFunction.getFromConfigFile(sysInfo.systemCfgFile, "serverpath");
             if (0 < serverpath.Length)
             {

@@ -8,7 +8,7 @@ using LitJson;
 namespace evdarix
 {
     /// <summary>
-    /// 绑定棉花糖平台：登录平台账号，选一家该账号的网上店铺，把绑定信息存到服务端。
+    /// 绑定网上平台：登录平台账号，选一家该账号的网上店铺，把绑定信息存到服务端。
     /// 账号只有一家店铺时直接绑定；有多家时先列出来，选好后再按确定。
     /// </summary>
     public partial class obrotix_login : UserControl

@@ -16,7 +16,7 @@ namespace evdarix
     /// </summary>
     class processor
     {
-        #region 棉花糖平台的请求（appFunction.geturl 按其选接口）
+        #region 网上平台的请求（appFunction.geturl 按其选接口）
         public const UInt64 CMD_Client_Version_Updata = request_cmd.OBROTIX_EXCUTE_CHECK_VERSION_BY_TYPE;
         public const UInt64 CMD_Client_Message_Updata = request_cmd.OBROTIX_EXCUTE_CHECK_MESSAGE_TEL;
         public const UInt64 CMD_Client_Version_Check = request_cmd.OBROTIX_EXCUTE_SYSTEM;
