@@ -82,7 +82,7 @@ namespace evdarix
 
         #endregion
 
-        private CommonClass.myLabel lb_name;
+        protected CommonClass.myLabel lb_name;
         private System.Windows.Forms.TextBox tb_name;
         private CommonClass.myLabel btn_cancel;
         private CommonClass.myLabel btn_ok;

@@ -5,7 +5,8 @@ using CommonClass;
 namespace evdarix
 {
     /// <summary>
-    /// Add (TYPE_ADD) or rename (TYPE_MODIFY) one special request, hosted in a dlg_TMPL2 that is
+    /// Add (TYPE_ADD) or rename (TYPE_MODIFY) one special request (tuicailiyou_modify: one return
+    /// reason), hosted in a dlg_TMPL2 that is
     /// reached through Tag. The dialog result is RESULT_OK only after the server saved it.
     /// </summary>
     public partial class teshuyaoqiu_modify : UserControl
@@ -58,62 +59,51 @@ namespace evdarix
             btn_ok.Click += new EventHandler(btn_ok_Click);
         }
 
+        //这一项的名称、提示、新增和修改的请求（退菜理由的对话框改写这些）
+        protected virtual string itemName { get { return Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu; } }
+        protected virtual string emptyNameMessage { get { return Properties.Resources.teshuyaoqiu_modify_btn_ok_Click_shuruteshuyaoqiu; } }
+        protected virtual string addText { get { return Properties.Resources.sub_SheZhi_Te_v2_xinzengyaoqiu; } }
+        protected virtual string modifyText { get { return Properties.Resources.sub_SheZhi_Te_v2_xiugaiyaoqiu; } }
+        protected virtual int add(string name) { return processor.addTeshuyaoqiu(name); }
+        protected virtual int modify(string id, string name) { return processor.modifyTeshuyaoqiu(id, name); }
+
         private void btn_ok_Click(object sender, EventArgs e)
         {
             string name = tb_name.Text.Trim();
             if (0 >= name.Length)
             {
-                MessageBox.Show(this, Properties.Resources.teshuyaoqiu_modify_btn_ok_Click_shuruteshuyaoqiu, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
+                MessageBox.Show(this, emptyNameMessage, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                 tb_name.Focus();
                 return;
             }
 
-            if (TYPE_ADD == type)
+            if (TYPE_ADD == type || TYPE_MODIFY == type)
             {
-                // 2 is saved, 3 means the same request already exists; anything else failed.
-                int ret = processor.addTeshuyaoqiu(name);
-                if (2 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_Te_v2_xinzengyaoqiu + name + Properties.Resources.huiyuan_modify_btn_ok_Click_chenggong);
-                }
-                else if (3 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu + "[" + name + Properties.Resources.huiyuanka_modify_btn_ok_Click_cunzai);
-                    tb_name.Focus();
-                    tb_name.SelectAll();
-                    return;
-                }
-                else
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_Te_v2_xinzengyaoqiu + name + Properties.Resources.huiyuan_modify_btn_ok_Click_shibai);
-                    return;
-                }
-            }
-            else if (TYPE_MODIFY == type)
-            {
-                // The server counts the request's own name as a duplicate, so an unchanged name is
+                // The server counts the item's own name as a duplicate, so an unchanged name is
                 // not sent: the dialog closes as if cancelled.
-                if (name == teshuyaoqiu_name)
+                if (TYPE_MODIFY == type && name == teshuyaoqiu_name)
                 {
                     ((dlg_TMPL2)this.Tag).Close();
                     return;
                 }
 
-                int ret = processor.modifyTeshuyaoqiu(teshuyaoqiu_id, name);
+                // 2 is saved, 3 means the same name already exists; anything else failed.
+                string text = TYPE_ADD == type ? addText : modifyText;
+                int ret = TYPE_ADD == type ? add(name) : modify(teshuyaoqiu_id, name);
                 if (2 == ret)
                 {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_Te_v2_xiugaiyaoqiu + name + Properties.Resources.huiyuan_modify_btn_ok_Click_chenggong);
+                    MessageBox.Show(this, text + name + Properties.Resources.huiyuan_modify_btn_ok_Click_chenggong);
                 }
                 else if (3 == ret)
                 {
-                    MessageBox.Show(this, Properties.Resources.fr_XiaoShouShouYing_teshuyaoqiu + "[" + name + Properties.Resources.huiyuanka_modify_btn_ok_Click_cunzai);
+                    MessageBox.Show(this, itemName + "[" + name + Properties.Resources.huiyuanka_modify_btn_ok_Click_cunzai);
                     tb_name.Focus();
                     tb_name.SelectAll();
                     return;
                 }
                 else
                 {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_Te_v2_xiugaiyaoqiu + name + Properties.Resources.huiyuan_modify_btn_ok_Click_shibai);
+                    MessageBox.Show(this, text + name + Properties.Resources.huiyuan_modify_btn_ok_Click_shibai);
                     return;
                 }
             }

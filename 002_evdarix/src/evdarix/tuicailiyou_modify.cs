@@ -1,130 +1,23 @@
-using System;
-using System.Windows.Forms;
-using CommonClass;
-
 namespace evdarix
 {
     /// <summary>
-    /// Add (TYPE_ADD) or rename (TYPE_MODIFY) one return reason, hosted in a dlg_TMPL2 that is
-    /// reached through Tag. The dialog result is RESULT_OK only after the server saved it.
+    /// Add (TYPE_ADD) or rename (TYPE_MODIFY) one return reason: the special-request dialog with the
+    /// return-reason requests and texts.
     /// </summary>
-    public partial class tuicailiyou_modify : UserControl
+    public class tuicailiyou_modify : teshuyaoqiu_modify
     {
-        public const int TYPE_ADD = 1;
-        public const int TYPE_MODIFY = 2;
-
-        public const int RESULT_OK = 1;
-
-        private string tuicailiyou_id = string.Empty;
-        private string tuicailiyou_name = string.Empty;
-        private int type = TYPE_ADD;
-
         public tuicailiyou_modify(string _id, string _name, int _type)
+            : base(_id, _name, _type)
         {
-            InitializeComponent();
-
-            tuicailiyou_id = _id;
-            tuicailiyou_name = _name;
-            type = _type;
+            this.Name = "tuicailiyou_modify";
+            this.lb_name.Text = "退菜理由：";
         }
 
-        private void tuicailiyou_modify_Load(object sender, EventArgs e)
-        {
-            loadControls();
-
-            tb_name.Text = tuicailiyou_name;
-        }
-
-        private void loadControls()
-        {
-            int offset = ctlLayout.getLength(15);
-            int width = ctlLayout.getLength(150);
-            int height = ctlLayout.getLength(30);
-
-            btn_cancel.setText(Properties.Resources.sub_inuptText_quxiao);
-            btn_cancel.Width = width;
-            btn_cancel.Height = height;
-            btn_cancel.Top = btn_cancel.Parent.Height - btn_cancel.Height - offset;
-            btn_cancel.Left = offset;
-            btn_cancel.setBg(Properties.Resources.btn_gray, Properties.Resources.btn_gray_down, Properties.Resources.btn_gray_cover);
-            btn_cancel.Click += new EventHandler(btn_cancel_Click);
-
-            btn_ok.setText(Properties.Resources.sub_inuptText_queding);
-            btn_ok.Width = width;
-            btn_ok.Height = height;
-            btn_ok.Top = btn_cancel.Top;
-            btn_ok.Left = btn_ok.Parent.Width - btn_ok.Width - offset;
-            btn_ok.setBg(Properties.Resources.btn_green, Properties.Resources.btn_green_down, Properties.Resources.btn_green_cover);
-            btn_ok.Click += new EventHandler(btn_ok_Click);
-        }
-
-        private void btn_ok_Click(object sender, EventArgs e)
-        {
-            string name = tb_name.Text.Trim();
-            if (0 >= name.Length)
-            {
-                MessageBox.Show(this, Properties.Resources.tuicailiyou_modify_btn_ok_Click_shurutuicailiyou, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
-                tb_name.Focus();
-                return;
-            }
-
-            if (TYPE_ADD == type)
-            {
-                // 2 is saved, 3 means the same reason already exists; anything else failed.
-                int ret = processor.addTuicailiyou(name);
-                if (2 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_tuicailiyou_v2_xinzhentuicailiyou + name + Properties.Resources.huiyuan_modify_btn_ok_Click_chenggong);
-                }
-                else if (3 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou + "[" + name + Properties.Resources.huiyuanka_modify_btn_ok_Click_cunzai);
-                    tb_name.Focus();
-                    tb_name.SelectAll();
-                    return;
-                }
-                else
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_tuicailiyou_v2_xinzhentuicailiyou + name + Properties.Resources.huiyuan_modify_btn_ok_Click_shibai);
-                    return;
-                }
-            }
-            else if (TYPE_MODIFY == type)
-            {
-                // The server counts the reason's own name as a duplicate, so an unchanged name is
-                // not sent: the dialog closes as if cancelled.
-                if (name == tuicailiyou_name)
-                {
-                    ((dlg_TMPL2)this.Tag).Close();
-                    return;
-                }
-
-                int ret = processor.modifyTuicailiyou(tuicailiyou_id, name);
-                if (2 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_tuicailiyou_v2_xiugaituicailiyou + name + Properties.Resources.huiyuan_modify_btn_ok_Click_chenggong);
-                }
-                else if (3 == ret)
-                {
-                    MessageBox.Show(this, Properties.Resources.fr_XiaoShouShouYing_tuicailiyou + "[" + name + Properties.Resources.huiyuanka_modify_btn_ok_Click_cunzai);
-                    tb_name.Focus();
-                    tb_name.SelectAll();
-                    return;
-                }
-                else
-                {
-                    MessageBox.Show(this, Properties.Resources.sub_SheZhi_tuicailiyou_v2_xiugaituicailiyou + name + Properties.Resources.huiyuan_modify_btn_ok_Click_shibai);
-                    return;
-                }
-            }
-
-            ((dlg_TMPL2)this.Tag).result = RESULT_OK;
-            ((dlg_TMPL2)this.Tag).Close();
-        }
-
-        private void btn_cancel_Click(object sender, EventArgs e)
-        {
-            ((dlg_TMPL2)this.Tag).Close();
-        }
+        protected override string itemName { get { return Properties.Resources.fr_XiaoShouShouYing_tuicailiyou; } }
+        protected override string emptyNameMessage { get { return Properties.Resources.tuicailiyou_modify_btn_ok_Click_shurutuicailiyou; } }
+        protected override string addText { get { return Properties.Resources.sub_SheZhi_tuicailiyou_v2_xinzhentuicailiyou; } }
+        protected override string modifyText { get { return Properties.Resources.sub_SheZhi_tuicailiyou_v2_xiugaituicailiyou; } }
+        protected override int add(string name) { return processor.addTuicailiyou(name); }
+        protected override int modify(string id, string name) { return processor.modifyTuicailiyou(id, name); }
     }
 }
