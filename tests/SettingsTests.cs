@@ -131,6 +131,10 @@ namespace tests
             Assert.True(sub_SheZhi_right.hasRight_user(uid, "3"));
             Assert.False(sub_SheZhi_right.hasRight_user(uid, "6"));
             Assert.True(sub_SheZhi_right.hasRight_user("1", "6"));
+            // The main window's checks: 预订 needs 3, 设置 needs 15, which only admin's role holds.
+            Assert.True(sub_SheZhi_right.hasRight_user(uid, fr_Main.menuRights["预订"]));
+            Assert.False(sub_SheZhi_right.hasRight_user(uid, fr_Main.menuRights["设置"]));
+            Assert.True(sub_SheZhi_right.hasRight_user("1", fr_Main.menuRights["设置"]));
         }
 
         [Fact]

@@ -27,6 +27,14 @@ namespace evdarix
             public const string lianxiwomen = "联系我们";
         }
 
+        //各功能所需的权限（服务器启动时定义的权限编号）；点单、数据维护由其页面自行检查
+        internal static readonly Dictionary<string, string> menuRights = new Dictionary<string, string>
+        {
+            { Menus.kuaican, "10" }, { Menus.yuding, "3" }, { Menus.dianzhishangwu, "7" }, { Menus.huiyuan, "8" },
+            { Menus.baobiao, "11" }, { Menus.yuangongjixiao, "11" }, { Menus.shezhi, "15" }, { Menus.wuxiandiandan, "15" },
+            { Menus.zhuche, "16" }
+        };
+
         public int result = 0;
         private string current_menu = string.Empty;
         private List<Control> menu_btn_lst = new List<Control>();
@@ -169,6 +177,16 @@ namespace evdarix
         public void menuBtnclick(string name)
         {
             current_menu = name;
+            //没有该功能的权限时，须经授权（"15"）才能打开
+            string right;
+            if (menuRights.TryGetValue(name, out right) && !sub_SheZhi_right.hasRight_user(currentInfo.current_user_id, right))
+            {
+                sub_Right_shouquan sub = new sub_Right_shouquan("15");
+                if (1 != dlg_TMPL2.load_dlg(this, sub, Properties.Resources.fr_XiaoShouShouYing_shouquan))
+                {
+                    return;
+                }
+            }
             switch (name)
             {
                 case Menus.diandan:

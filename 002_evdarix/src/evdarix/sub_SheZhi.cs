@@ -247,15 +247,6 @@ namespace evdarix
             lab.Left = 0;
             lab.Click += new EventHandler(menu_Click);
             all_btn_lst.Add(lab);
-            lab = new myLabel();
-            lab.Tag = i++;
-            lab.Name = Menus.quanxianshezhi;
-            lab.setWidth(width);
-            lab.setHeight(height);
-            lab.Top = height * (i - 1);
-            lab.Left = 0;
-            lab.Click += new EventHandler(menu_Click);
-            all_btn_lst.Add(lab);
 
             // List order is the on-screen order from top to bottom, and the first entry becomes
             // current by default.
@@ -393,13 +384,6 @@ namespace evdarix
                 fr_TEMPLE_SheZhi fr = new fr_TEMPLE_SheZhi(Menus.othersetting, sub_con);
                 fr.ShowDialog();
 
-            }
-            #endregion
-            #region 权限设置
-            else if (Menus.quanxianshezhi == btnname)
-            {
-                fr_TEMPLE_SheZhi fr = new fr_TEMPLE_SheZhi(Menus.quanxianshezhi, new sub_SheZhi_right());
-                fr.ShowDialog();
             }
             #endregion
 
@@ -575,22 +559,6 @@ namespace evdarix
                     }
                 }
                 #endregion
-                #region 权限设置
-                else if (Menus.quanxianshezhi == item.Name)
-                {
-                    if (current_menu == item.Name)
-                    {
-                        ((myLabel)item).setBg(Properties.Resources.shezhi_btn_quanxianshezhi_down);
-                    }
-                    else
-                    {
-                        ((myLabel)item).setBg(Properties.Resources.shezhi_btn_quanxianshezhi
-                            , Properties.Resources.shezhi_btn_quanxianshezhi_down
-                            , Properties.Resources.shezhi_btn_quanxianshezhi_cover
-                            );
-                    }
-                }
-                #endregion
 
             }
         }
@@ -611,7 +579,6 @@ namespace evdarix
             public const String weixinshezhi = "微信设置";
             public const String shouyingtiaoshezhi = "收银条信息设置";
             public const String othersetting = "其它设置";
-            public const String quanxianshezhi = "权限设置";
         }
     }
 }

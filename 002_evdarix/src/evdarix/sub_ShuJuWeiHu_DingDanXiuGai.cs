@@ -157,6 +157,15 @@ namespace evdarix
                 MessageBox.Show(this, Properties.Resources.sub_Diandan_diancai_huoqudingdanshibai, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                 return;
             }
+            // 账单删除 needs right "14"; without it the authorisation dialog ("15") must return 1.
+            if (!sub_SheZhi_right.hasRight_user(currentInfo.current_user_id, "14"))
+            {
+                sub_Right_shouquan sub = new sub_Right_shouquan("15");
+                if (1 != dlg_TMPL2.load_dlg(this, sub, Properties.Resources.fr_XiaoShouShouYing_shouquan))
+                {
+                    return;
+                }
+            }
             if (sub_order_details.RESULT_OK != dlg_TMPL2.load_dlg(this, new sub_order_details(od), Properties.Resources.sub_ShuJuWeiHu_DingDanXiuGai_shandingdan))
             {
                 return;
