@@ -141,6 +141,24 @@ namespace tests
             Assert.Equal(Num(before, "customerNum") + 2, Num(after, "customerNum"));
             // Cash taken less the change given back.
             Assert.Equal(Num(before, "rmb") + 80, Num(after, "rmb"));
+            // The dishes' cost: 2 × 10 + 3 × 3.
+            Assert.Equal(Num(before, "cost") + 29, Num(after, "cost"));
+            Assert.Equal(Num(before, "lirun") + 51, Num(after, "lirun"));
+        }
+
+        [Fact]
+        public void DishAndCategoryFiguresCountEveryPortion()
+        {
+            string name = Unique("r8虾");
+            Pay(Bill(2, NewFood(name, "28", "10"), 4), paytype.CASH, 112);
+
+            DataTable dt = new DataTable();
+            Assert.Equal(1, processor.report_caiping(dayStart, dayEnd, "sjcpName", name, "0", "20", ref dt));
+            Assert.Equal(72m, decimal.Parse(dt.Rows[0]["lirun"].ToString()));
+            Assert.Equal(1, processor.report_cailei(dayStart, dayEnd, "sjcpName", name, "0", "20", ref dt));
+            Assert.Equal(112m, decimal.Parse(dt.Rows[0]["price"].ToString()));
+            Assert.Equal(40m, decimal.Parse(dt.Rows[0]["costPrice"].ToString()));
+            Assert.Equal(72m, decimal.Parse(dt.Rows[0]["lirun"].ToString()));
         }
 
         [Fact]

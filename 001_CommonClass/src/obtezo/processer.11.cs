@@ -621,7 +621,7 @@ namespace obtezo
             string strSql = " (select count(*) from (select sjcpName,sum(amount)amount,units,price,costPrice,sum(amount*price)as yingshou" +
                         ",sum(amount*price*price_discount/100)as shishou" +
                         ",sum((amount*price)-(amount*price*price_discount/100))as youhui" +
-                        ",sum((amount*price*price_discount/100)-(costPrice))as lirun,checkdate " +
+                        ",sum((amount*price*price_discount/100)-(amount*costPrice))as lirun,checkdate " +
                         " from " + tableName.T_foodListDetail +
                         " where printState='已结账' and danhao in (select danhao from " + tableName.T_foodListSummaryInfo +
                         " where endtime  between " + "'" + beginDate + "'" + " and " + "'" + endDate + "'" + " union select danhao from " + 
@@ -636,7 +636,7 @@ namespace obtezo
             stat_sql = "select " + strSql + ",sjcpName,price,sum(amount)amount,units,costPrice,sum(amount*price)as yingshou" +
                        ",sum(amount*price*price_discount/100)as shishou" +
                        ",sum((amount*price)-(amount*price*price_discount/100))as youhui" +
-                       ",sum((amount*price*price_discount/100)-(costPrice))as lirun,checkdate " +
+                       ",sum((amount*price*price_discount/100)-(amount*costPrice))as lirun,checkdate " +
                        " from " + tableName.T_foodListDetail +
                        " where printState='已结账' and danhao in (select danhao from " + tableName.T_foodListSummaryInfo +
                        " where endtime  between " + "'" + beginDate + "'" + " and " + "'" + endDate + "'" + " union select danhao from " + 

@@ -105,15 +105,15 @@ namespace obtezo
             // totalcount on every returned row, so the client learns the total number of groups
             // across all pages. Its WHERE clause must stay identical to the main query's, or the
             // total will disagree with the rows.
-            string strSql = "(select count(*) from (select sjclName, sum(amount)amount,sum(price)price,sum(price*price_discount/100)price_discount,sum(costPrice)costPrice,sum(price*price_discount/100-costPrice)lirun from " + CommonClass.tableName.T_foodListDetail + " where danhao in (select danhao from " + CommonClass.tableName.T_foodListSummaryInfo + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "' union select danhao from " + CommonClass.tableName.T_foodListSummaryInfo_kc + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "')";
+            string strSql = "(select count(*) from (select sjclName, sum(amount)amount,sum(amount*price)price,sum(amount*price*price_discount/100)price_discount,sum(amount*costPrice)costPrice,sum(amount*(price*price_discount/100-costPrice))lirun from " + CommonClass.tableName.T_foodListDetail + " where danhao in (select danhao from " + CommonClass.tableName.T_foodListSummaryInfo + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "' union select danhao from " + CommonClass.tableName.T_foodListSummaryInfo_kc + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "')";
             if (0 < strKeyWord.Length)
             {
                 strSql += " and " + strKeyType + " like '%" + strKeyWord + "%'";
             }
             strSql += " group by sjclName))as totalcount";
-            // price_discount is a percentage. For price 50 and price_discount 80, the paid amount
-            // is 50*80/100 = 40, youhui is 10, and with a costPrice of 25, lirun is 15.
-            strSql = "select " +strSql +",sjclName, sum(amount)amount,sum(price)price,sum(price*price_discount/100)price_discount,sum(price - price*price_discount/100)youhui,sum(costPrice)costPrice,sum(price*price_discount/100-costPrice)lirun from " + CommonClass.tableName.T_foodListDetail + " where danhao in (select danhao from " + CommonClass.tableName.T_foodListSummaryInfo + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "' union select danhao from " + CommonClass.tableName.T_foodListSummaryInfo_kc + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "')";
+            // price_discount is a percentage. For 2 of price 50 and price_discount 80, the paid
+            // amount is 2*50*80/100 = 80, youhui is 20, and with a costPrice of 25, lirun is 30.
+            strSql = "select " +strSql +",sjclName, sum(amount)amount,sum(amount*price)price,sum(amount*price*price_discount/100)price_discount,sum(amount*(price - price*price_discount/100))youhui,sum(amount*costPrice)costPrice,sum(amount*(price*price_discount/100-costPrice))lirun from " + CommonClass.tableName.T_foodListDetail + " where danhao in (select danhao from " + CommonClass.tableName.T_foodListSummaryInfo + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "' union select danhao from " + CommonClass.tableName.T_foodListSummaryInfo_kc + " where endtime  between '" + strBeginTime + "' and '" + strEndTime + "')";
             if (0 < strKeyWord.Length)
             {
                 strSql += " and " + strKeyType + " like '%" + strKeyWord + "%'";

@@ -885,12 +885,14 @@ namespace evdarix
             {
                 return -6;
             }
-            // The table is cleared and every dish is marked settled before saving. If saving
-            // fails, these in-memory changes stay.
+            // The table is cleared, every dish is marked settled and the bill's cost is summed
+            // from its dishes before saving. If saving fails, these in-memory changes stay.
             _danState = "已清台";
+            _totalCost = 0;
             foreach (order_fooditem of in fooditems)
             {
                 of._state = "已结账";
+                _totalCost += of._costPrice * of._count;
             }
             _chuli = "结账";
             int len = -2;
