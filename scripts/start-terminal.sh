@@ -13,7 +13,7 @@ cfg="$dir/c:/rensanex/rensanex_obrotix_cy_config/sysconfig.txt"
 grep -q "^serverip=" "$cfg" 2>/dev/null || setcfg "$cfg" serverip 127.0.0.1
 grep -q "^serverport=" "$cfg" 2>/dev/null || setcfg "$cfg" serverport 10231
 setcfg "$cfg" servertip 127.0.0.1
-setcfg "$cfg" serverpath "http://127.0.0.1:8088/mianhuatang_phone/"
+setcfg "$cfg" serverpath "http://127.0.0.1:8088/"
 . "$root/scripts/netns.sh"
 cd "$dir"
 exec ip netns exec "$POS_NETNS" env MONO_IOMAP=all DISPLAY="$DISPLAY" mono "$dir/evdarix.exe"

@@ -157,6 +157,16 @@ namespace tests
             Assert.Equal("Minus5", coupons[0][mhtweixingcoupon.promotion_name].ToString());
             Assert.Equal("5", coupons[0][mhtweixingcoupon.discount].ToString());
             Assert.Equal(couponid, coupons[0][mhtweixingcoupon.couponid].ToString());
+
+            // what checkout does once the bill is paid: its coupons are marked used against its number
+            Assert.Equal(2, processor.obrotix_useWeixingHuiyuan_yuohuiquan(shopid, "D10COUPON", couponid + ","));
+            JsonData used = platform.Kept("coupons", shopid).Single();
+            Assert.Equal("1", used["state"].ToString());
+            Assert.Equal("D10COUPON", used["danhao"].ToString());
+            coupons.Clear();
+            processor.obrotix_getWeixingHuiyuan_yuohuiquan(shopid, "wx10", ref coupons);
+            Assert.Empty(coupons);
+            Assert.Equal(-1, processor.obrotix_useWeixingHuiyuan_yuohuiquan(shopid, "D10NEXT", couponid + ","));
         }
 
         [Fact]
@@ -184,7 +194,7 @@ namespace tests
             Assert.Equal(-2, processor.obrotix_login_user_pswd("13800010006", "wrong", ref u));
             Assert.Equal(-2, processor.obrotix_login_user_pswd("13800010099", "right", ref u));
 
-            sysInfo.SERVERPATH = "http://127.0.0.1:8089/mianhuatang_phone/";
+            sysInfo.SERVERPATH = "http://127.0.0.1:8089/";
             try
             {
                 Assert.Equal(-1, processor.obrotix_login_user_pswd("13800010006", "right", ref u));

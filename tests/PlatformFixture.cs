@@ -15,7 +15,7 @@ namespace tests
     /// </summary>
     public class PlatformFixture : IDisposable
     {
-        public const string SERVERPATH = "http://127.0.0.1:8088/mianhuatang_phone/";
+        public const string SERVERPATH = "http://127.0.0.1:8088/";
         private readonly Process proc;
         private readonly string dir;
 
@@ -24,7 +24,7 @@ namespace tests
             dir = Path.Combine(Path.GetTempPath(), "platform_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform.exe");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" 8088 \"\" \"" + Path.Combine(dir, "platform_data.json") + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" 8088 \"\" \"" + Path.Combine(dir, "platform_data.json") + "\" test");
             psi.WorkingDirectory = dir;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;

@@ -31,7 +31,7 @@ namespace tests
                 }
             }
             File.Copy("/usr/lib/mono/4.5/mono-service.exe", Path.Combine(Dir, "mono-service.exe"), true);
-            File.WriteAllText(Path.Combine(Dir, "config", "config.cfg"), "serverpath=http://127.0.0.1:8088/mianhuatang_phone/\n");
+            File.WriteAllText(Path.Combine(Dir, "config", "config.cfg"), "serverpath=http://127.0.0.1:8088/\n");
 
             ProcessStartInfo psi = new ProcessStartInfo("mono", "mono-service.exe -d:" + Dir + " -l:" + Path.Combine(Dir, "obtezo.lock") + " obtezo.exe");
             psi.WorkingDirectory = Dir;

@@ -1,4 +1,4 @@
-// Stand-in for the online platform (/mianhuatang_phone/) that the server obtezo and the
+// Stand-in for the online platform that the server obtezo and the
 // terminal evdarix call over HTTP. Not the real platform: it keeps only what the two programs send and read.
 // This file: the kept data (in memory and in a JSON file), the decryption of "p" and the parsing of the
 // plain parameter text.

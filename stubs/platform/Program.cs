@@ -1,8 +1,9 @@
-// Stand-in for the online platform (/mianhuatang_phone/) that the server obtezo and the
+// Stand-in for the online platform that the server obtezo and the
 // terminal evdarix call over HTTP. Not the real platform: it keeps only what the two programs send and read.
 // This file: the HTTP listener, the endpoints (with their "type" numbers) and the admin calls used by tests.
 //
-// usage: mono platform.exe [port=8088] [key=ENCRYPT_KEY_PLACEHOLDER] [datafile=./platform_data.json]
+// usage: mono platform.exe [port=8088] [key=ENCRYPT_KEY_PLACEHOLDER] [datafile=./platform_data.json] [test]
+// It answers on any path by the request's last segment; "test" (passed only by the tests) allows the admin call setservice.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -17,20 +18,20 @@ namespace platform
 {
     class Program
     {
-        const string ROOT = "/mianhuatang_phone/";
+        const string ROOT = "/";
 
         static int Main(string[] args)
         {
             int port = 8088;
             if (0 < args.Length && 0 < args[0].Length && !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: platform.exe [port] [key] [datafile]");
+                Console.Error.WriteLine("usage: platform.exe [port] [key] [datafile] [test]");
                 return 2;
             }
             string key = 1 < args.Length && 0 < args[1].Length ? args[1] : "ENCRYPT_KEY_PLACEHOLDER";
             string file = 2 < args.Length && 0 < args[2].Length ? args[2] : "./platform_data.json";
 
-            Platform pf = new Platform(new PlatformStore(file), key);
+            Platform pf = new Platform(new PlatformStore(file), key, 3 < args.Length && "test" == args[3]);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + ROOT);
@@ -79,6 +80,7 @@ namespace platform
     {
         readonly PlatformStore st;
         readonly string key;
+        readonly bool testing;
         bool dirty;
         public string lastRequest = string.Empty;
 
@@ -97,10 +99,11 @@ namespace platform
         static readonly HashSet<string> ENDPOINTS = new HashSet<string> { "systemInfo", "checkVersion", "checkMessage", "userInfo",
             "shopInfo", "shopRegInfo", "orderInfo", "foodTypeInfo", "foodInfo", "seatInfo", "tongbu", "yingye", "etickInfo" };
 
-        public Platform(PlatformStore _st, string _key)
+        public Platform(PlatformStore _st, string _key, bool _testing)
         {
             st = _st;
             key = _key;
+            testing = _testing;
         }
 
         #region replies
@@ -152,7 +155,8 @@ namespace platform
             int q = raw.IndexOf('?');
             string path = Uri.UnescapeDataString(0 <= q ? raw.Substring(0, q) : raw);
             string query = 0 <= q ? raw.Substring(q + 1) : string.Empty;
-            string endpoint = path.StartsWith("/mianhuatang_phone/") ? path.Substring("/mianhuatang_phone/".Length).Trim('/') : path;
+            string endpoint = path.TrimEnd('/');
+            endpoint = endpoint.Substring(endpoint.LastIndexOf('/') + 1);
             lastRequest = endpoint;
 
             string reply;
@@ -783,7 +787,7 @@ namespace platform
             {
                 case "adduser": return adminAddUser(a);
                 case "addshop": return adminAddShop(a);
-                case "setservice": return adminSetService(a);
+                case "setservice": return testing ? adminSetService(a) : answer("1", "setservice: only for the tests' stand-in");
                 case "addorder": return adminAddOrder(a);
                 case "claimorder": return adminClaimOrder(a);
                 case "addcoupon": return adminAddCoupon(a);

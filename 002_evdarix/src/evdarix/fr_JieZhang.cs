@@ -841,6 +841,10 @@ namespace evdarix
                     if (0 < listRet.Count)
                     {
                         this.currentorder.obrotix_coupon = listRet;
+                        foreach (JsonData coupon in listRet)
+                        {
+                            text = text + coupon[mhtweixingcoupon.promotion_name].ToString() + ";";
+                        }
                         this.mlb_obrotix_youhuiquan = new CommonClass.myLabel();
                         this.mlb_obrotix_youhuiquan.BackColor = color;
                         this.mlb_obrotix_youhuiquan.Top = num2 + (num4 * myctls.Count);
@@ -1000,6 +1004,17 @@ namespace evdarix
                 {
                     MessageBox.Show(this, this.qingtai_jiezhang + Properties.Resources.fr_JieZhang_shibai + "！");
                     return;
+                }
+                // The platform coupons taken off this bill are marked used against its number.
+                JsonData bind = new JsonData();
+                if (null != this.currentorder.obrotix_coupon && 2 == processor.getBindInfo(ref bind))
+                {
+                    string eticklist = "";
+                    foreach (JsonData coupon in this.currentorder.obrotix_coupon)
+                    {
+                        eticklist += coupon[mhtweixingcoupon.couponid].ToString() + ",";
+                    }
+                    processor.obrotix_useWeixingHuiyuan_yuohuiquan(bind["shop_id"].ToString(), this.currentorder._danhao, eticklist);
                 }
                 // Printing happens only after a successful settlement. A missing printer ("--") or
                 // a print result of -1 only shows a message. The settlement stands and result is

@@ -52,6 +52,11 @@ namespace evdarix
         private void btn_ok_Click(object sender, EventArgs e)
         {
             string name = tb_name.Text.Trim();
+            if (0 >= name.Length)
+            {
+                MessageBox.Show(this, Properties.Resources.sub_inuptText_btn_ok_Click_zhangtaoming, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
+                return;
+            }
             if (!name.EndsWith(".db"))
             {
                 name += ".db";
