@@ -533,12 +533,20 @@ namespace CommonClass
                 {
                     PrintPreviewDialog dlg = new PrintPreviewDialog();
                     dlg.Document = pd;
-                    //Mono 的预览窗口工具栏是 ToolBar，其“打印”按钮（第一个）不打印，由此打印；.NET 的是 ToolStrip，按钮自己打印
+                    //Mono 的预览窗口工具栏是 ToolBar，其“打印”按钮（第一个）不打印，由此打印（预览换掉了文档的打印控制器，先换回）；
+                    //.NET 的是 ToolStrip，按钮自己打印
                     foreach (Control c in dlg.Controls)
                     {
                         if (c is ToolBar)
                         {
-                            ((ToolBar)c).ButtonClick += (s, e) => { if (0 == ((ToolBar)s).Buttons.IndexOf(e.Button)) pd.Print(); };
+                            ((ToolBar)c).ButtonClick += (s, e) =>
+                            {
+                                if (0 == ((ToolBar)s).Buttons.IndexOf(e.Button))
+                                {
+                                    pd.PrintController = new StandardPrintController();
+                                    pd.Print();
+                                }
+                            };
                         }
                     }
                     dlg.ShowDialog();
