@@ -41,6 +41,7 @@ namespace evdarix
         /// </summary>
         public int result = 1;
         private order currentorder = new order();
+        private string obrotix_shopid = string.Empty;//营销平台优惠券所属店铺（结账付款后按此标为已用）
         private TextBox tb_paycash = new TextBox();
         private TextBox tb_youhui = new TextBox();
         private TextBox tb_huiyuankajinger = new TextBox();
@@ -841,6 +842,7 @@ namespace evdarix
                     if (0 < listRet.Count)
                     {
                         this.currentorder.obrotix_coupon = listRet;
+                        this.obrotix_shopid = bindData["shop_id"].ToString();
                         foreach (JsonData coupon in listRet)
                         {
                             text = text + coupon[mhtweixingcoupon.promotion_name].ToString() + ";";
@@ -1006,15 +1008,14 @@ namespace evdarix
                     return;
                 }
                 // The platform coupons taken off this bill are marked used against its number.
-                JsonData bind = new JsonData();
-                if (null != this.currentorder.obrotix_coupon && 2 == processor.getBindInfo(ref bind))
+                if (null != this.currentorder.obrotix_coupon)
                 {
                     string eticklist = "";
                     foreach (JsonData coupon in this.currentorder.obrotix_coupon)
                     {
                         eticklist += coupon[mhtweixingcoupon.couponid].ToString() + ",";
                     }
-                    processor.obrotix_useWeixingHuiyuan_yuohuiquan(bind["shop_id"].ToString(), this.currentorder._danhao, eticklist);
+                    processor.obrotix_useWeixingHuiyuan_yuohuiquan(this.obrotix_shopid, this.currentorder._danhao, eticklist);
                 }
                 // Printing happens only after a successful settlement. A missing printer ("--") or
                 // a print result of -1 only shows a message. The settlement stands and result is
