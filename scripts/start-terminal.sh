@@ -16,4 +16,4 @@ setcfg "$cfg" servertip 127.0.0.1
 setcfg "$cfg" serverpath "http://127.0.0.1:8088/"
 . "$root/scripts/netns.sh"
 cd "$dir"
-exec ip netns exec "$POS_NETNS" env MONO_IOMAP=all DISPLAY="$DISPLAY" mono "$dir/evdarix.exe"
+exec ip netns exec "$POS_NETNS" env MONO_IOMAP=all FONTCONFIG_FILE="$root/scripts/fonts.conf" DISPLAY="$DISPLAY" mono "$dir/evdarix.exe"

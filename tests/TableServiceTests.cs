@@ -294,6 +294,45 @@ namespace tests
         }
 
         [Fact]
+        public void APaidBillsReceiptPrintsWholeOnTheReceiptQueue()
+        {
+            food a = Dish(FoodType("印" + tag, true), "辛" + tag, "28", "");
+            JsonData seat = Seat(tag, "P");
+            order od = Open(seat, 1);
+            Add(od, a, null);
+            Assert.Equal(2, od.xiadan());
+            od = order.getOrderByDesktop(seat);
+            od._totalMoney_needpay = od._totalMoney;
+            od.payitems.Add(new payitem { type = paytype.CASH, money = 50 });
+            od.refreshZhaoning();
+            Assert.Equal(2, od.jiezhang(""));
+
+            // as fr_JieZhang prints it, to the stand-in queue that scripts/test.sh starts; the PDF lands in ~/PDF
+            printlabel_checks label = new printlabel_checks(od);
+            label.isJiezhang = true;
+            label.setPrinter("receipt");
+            Assert.Equal(1, CommonClass.commonFunction.print(label, false));
+            string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string text = null;
+            for (int i = 0; i < 60 && null == text; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                foreach (string pdf in System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string t = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    if (t.Contains(od._danhao))
+                    {
+                        text = t;
+                    }
+                }
+            }
+            Assert.NotNull(text);
+            Assert.Contains("[vendor-site.example]", text);
+        }
+
+        [Fact]
         public void TableTileTextIsPaddedWithoutHanging()
         {
             Task<string> t = Task.Run(() =>

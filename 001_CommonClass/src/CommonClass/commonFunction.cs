@@ -528,6 +528,18 @@ namespace CommonClass
                 PrintDocument pd = new PrintDocument();
                 pd.PrinterSettings.PrinterName = label.getPrinter();
                 pd.PrinterSettings.Copies = (short)Math.Max(1, copies);
+                //Mono 的打印机画布把 1/100 英寸的坐标当作点（1/72 英寸）画，真打印时（预览不用）先缩到点；每页同一画布，故先复位
+                if (null != Type.GetType("Mono.Runtime"))
+                {
+                    pd.PrintPage += (s, e) =>
+                    {
+                        if (!pd.PrintController.IsPreview)
+                        {
+                            e.Graphics.ResetTransform();
+                            e.Graphics.ScaleTransform(0.72f, 0.72f);
+                        }
+                    };
+                }
                 pd.PrintPage += label.pd_PrintPage;
                 if (preview)
                 {
