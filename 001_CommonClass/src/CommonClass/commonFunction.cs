@@ -529,7 +529,7 @@ namespace CommonClass
                 pd.PrinterSettings.PrinterName = label.getPrinter();
                 pd.PrinterSettings.Copies = (short)Math.Max(1, copies);
                 //Mono 的打印机画布把文字的 1/100 英寸坐标和字号当作点（1/72 英寸）画，真打印时（预览不用）先缩到点；每页同一画布，故先复位。
-                //线和图 Mono 自己已按 1/100 英寸换算，缩放后落在原位置的 72% 处
+                //线和图 Mono 自己已按 1/100 英寸换算，printlabel.drawobj 画它们时不用此缩放
                 if (null != Type.GetType("Mono.Runtime"))
                 {
                     pd.PrintPage += (s, e) =>

@@ -61,7 +61,11 @@ namespace CommonClass
         public void add(string key, object oneObject)
         {
             keyObject t = new keyObject(key, oneObject);
-            obList.Add(t);
+            //SocketServer 的各连接在各自线程里同时增删，List 不能并发改
+            lock (obList)
+            {
+                obList.Add(t);
+            }
         }
         /// <summary>
         /// COVER removes only the first entry with this key, and the new pair always goes at the
@@ -87,12 +91,15 @@ namespace CommonClass
         }
         public void remove(string key)
         {
-            foreach (keyObject tp in this.obList)
+            lock (obList)
             {
-                if (tp.key == key)
+                foreach (keyObject tp in this.obList)
                 {
-                    this.obList.Remove(tp);
-                    break;
+                    if (tp.key == key)
+                    {
+                        this.obList.Remove(tp);
+                        break;
+                    }
                 }
             }
         }
@@ -102,11 +109,14 @@ namespace CommonClass
         /// </summary>
         public object get(string key)
         {
-            foreach (keyObject tp in this.obList)
+            lock (obList)
             {
-                if (tp.key == key)
+                foreach (keyObject tp in this.obList)
                 {
-                    return tp.ob;
+                    if (tp.key == key)
+                    {
+                        return tp.ob;
+                    }
                 }
             }
             return null;

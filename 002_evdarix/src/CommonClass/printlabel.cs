@@ -236,6 +236,8 @@ namespace CommonClass
         /// </summary>
         protected bool drawobj(printobj obj, Graphics g)
         {
+            //Mono 打印时线和图已按 1/100 英寸换算，不用 commonFunction.print 给文字的缩放，画完再还原
+            System.Drawing.Drawing2D.Matrix textScale = g.Transform;
             try
             {
                 if (printobj.OBJ_STRING == obj.type)
@@ -244,10 +246,12 @@ namespace CommonClass
                 }
                 else if (printobj.OBJ_LINE == obj.type)
                 {
+                    g.ResetTransform();
                     g.DrawLine(obj.pen, obj.point_start, obj.point_end);
                 }
                 else if (printobj.OBJ_BMP == obj.type)
                 {
+                    g.ResetTransform();
                     g.DrawImageUnscaled(obj.bmp, (int)obj.point_start.X, (int)obj.point_start.Y);
                 }
                 else
@@ -258,6 +262,10 @@ namespace CommonClass
             catch
             {
                 return false;
+            }
+            finally
+            {
+                g.Transform = textScale;
             }
             return true;
         }
