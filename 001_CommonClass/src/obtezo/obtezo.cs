@@ -23,7 +23,7 @@ namespace obtezo
             appCommonFunction.loadCfg();
             //当前账套由账套列表的 (DEFAULT) 项定出；账套文件不在时按新建账套建好全部表
             new processer(processer.EXCUTE_SAVE_DATABASE + commonFunction.SOCKET_SEPARATOR + systemInfo.databaselist + commonFunction.SOCKET_SEPARATOR, string.Empty);
-            string dbfile = systemInfo.strConnection.Substring(systemInfo.strConnection.LastIndexOf('\\') + 1);
+            string dbfile = systemInfo.strConnection.Substring(systemInfo.strConnection.LastIndexOf('\\') + 1).Split(';')[0];
             new processer(processer.EXCUTE_CREATE_DATABASE + commonFunction.SOCKET_SEPARATOR + dbfile + commonFunction.SOCKET_SEPARATOR, string.Empty);
             //载入所有可用的任务
             appCommonFunction.loadTask();
