@@ -10,7 +10,8 @@ namespace CommonClass
         //账套列表：文件名 CELL_SEPARATOR 文件名(DEFAULT) ...；启动时由 loadCfg 读入，当前账套由 EXCUTE_SAVE_DATABASE 设定
         public static string databaselist = "DC_data.db(DEFAULT)";
         //BusyTimeout：别的线程或终端正在写时，读写等它写完，而不是立刻报 database is locked
-        public static string strConnection = "data source=" + Application.StartupPath + "\\DC_data.db;BusyTimeout=30000";
+        public const string busyTimeout = ";BusyTimeout=30000";
+        public static string strConnection = "data source=" + Application.StartupPath + "\\DC_data.db" + busyTimeout;
 
         //绑定的网上店铺序号
         public static string strShopid = string.Empty;

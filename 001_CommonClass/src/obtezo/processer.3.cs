@@ -55,7 +55,7 @@ namespace obtezo
                         resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
                         return;
                     }
-                    s_strConnection = "data source=" + Application.StartupPath + "\\" + tmp + ";BusyTimeout=30000";
+                    s_strConnection = "data source=" + Application.StartupPath + "\\" + tmp + CommonClass.systemInfo.busyTimeout;
                 }
             }
 
