@@ -103,7 +103,7 @@ namespace tests
         /// <summary>
         /// What fr_JieZhang does on 结账: the amount due, one payment, change, then order.jiezhang.
         /// </summary>
-        private static void Pay(order od, paytype type, decimal money)
+        internal static void Pay(order od, paytype type, decimal money)
         {
             od._totalMoney_needpay = od._totalMoney;
             od.payitems.Clear();

@@ -302,10 +302,7 @@ namespace tests
             Add(od, a, null);
             Assert.Equal(2, od.xiadan());
             od = order.getOrderByDesktop(seat);
-            od._totalMoney_needpay = od._totalMoney;
-            od.payitems.Add(new payitem { type = paytype.CASH, money = 50 });
-            od.refreshZhaoning();
-            Assert.Equal(2, od.jiezhang(""));
+            ReportTests.Pay(od, paytype.CASH, 50);
 
             // as fr_JieZhang prints it, to the stand-in queue that scripts/test.sh starts; the PDF lands in ~/PDF
             printlabel_checks label = new printlabel_checks(od);
