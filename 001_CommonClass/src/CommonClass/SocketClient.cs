@@ -34,6 +34,11 @@ namespace CommonClass
         public void stopClient()
         {
             FlagSocketAlive = false;
+            if (client != null)
+            {
+                try { client.Shutdown(SocketShutdown.Both); } catch { }
+                client.Close();
+            }
         }
         public bool connectServer()
         {
@@ -66,6 +71,7 @@ namespace CommonClass
             try
             {
                 string recvAllData = string.Empty;
+                Decoder decoder = System.Text.Encoding.Unicode.GetDecoder();
                 while (FlagSocketAlive)
                 {
                     byte[] bReceive = new byte[1024];
@@ -74,7 +80,7 @@ namespace CommonClass
                     {
                         break;
                     }
-                    string recvData = System.Text.Encoding.Unicode.GetString(bReceive, 0, bytesRead);
+                    string recvData = decodeChunk(decoder, bReceive, bytesRead);
                     if (recvData.IndexOf("<EOF>") > -1)
                     {
                         recvAllData += recvData;
@@ -96,8 +102,19 @@ namespace CommonClass
                 commonFunction.runLog("receive data false! ERR:" + ee.Message);
             }
 
-            client.Shutdown(SocketShutdown.Receive);
-            client.Close();
+            try
+            {
+                client.Shutdown(SocketShutdown.Receive);
+                client.Close();
+            }
+            catch { }
+        }
+
+        private static string decodeChunk(Decoder decoder, byte[] bytes, int count)
+        {
+            char[] chars = new char[decoder.GetCharCount(bytes, 0, count)];
+            int charCount = decoder.GetChars(bytes, 0, count, chars, 0);
+            return new string(chars, 0, charCount);
         }
 
         public bool Send(string data)
@@ -204,6 +221,7 @@ namespace CommonClass
                 byte[] recvBuffer = new Byte[1024 * 1024];
 
                 string strAllRecv = string.Empty;
+                Decoder decoder = System.Text.Encoding.Unicode.GetDecoder();
 
                 int bytesRec;
                 do
@@ -216,7 +234,7 @@ namespace CommonClass
                         commonFunction.runLog("socket send data false! server is closed!");
                         return string.Empty;
                     }
-                    strAllRecv += System.Text.Encoding.Unicode.GetString(recvBuffer, 0, bytesRec);
+                    strAllRecv += decodeChunk(decoder, recvBuffer, bytesRec);
                 }
                 while (strAllRecv.IndexOf("<EOF>") <= -1);
 
