@@ -116,8 +116,15 @@ namespace CommonClass
             try
             {
                 Socket ar1 = (Socket)ar.AsyncState;
-                Socket handler = ar1.EndAccept(ar);
-                MR_SocketAccept.Set();
+                Socket handler;
+                try
+                {
+                    handler = ar1.EndAccept(ar);
+                }
+                finally
+                {
+                    MR_SocketAccept.Set();
+                }
 
                 clientList.add(handler.RemoteEndPoint.Serialize().ToString(), handler);
                 commonFunction.runLog("download Accept a client[" + clientList.getCount() + "]:" + handler.RemoteEndPoint.Serialize().ToString());
