@@ -121,6 +121,11 @@ namespace obtezo
                     string stvalue = stdetail.Substring(0, posindex).Trim();
                     stdetail = stdetail.Substring(posindex + commonFunction.CELL_SEPARATOR.Length);
                     stvalue = stvalue.Replace(systemInfo.CHECKDATE, checkdate);
+                    if (!isLiteralList(stvalue))
+                    {
+                        resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                        return;
+                    }
                     sqlstr = "insert into " + tableName.T_foodListDetail + " values ('" + danhao + "'" + stvalue + ")";
                     sqlList.Add(sqlstr);
                 }
@@ -133,6 +138,11 @@ namespace obtezo
 
             if (commonFunction.CELL_SEPARATOR.Length <= pay.Length)
             {
+                if (!isLiteralList(pay))
+                {
+                    resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                    return;
+                }
                 sqlstr = "insert into " + tableName.T_order_pay + " values ('" + danhao + "'" + pay + ")";
                 sqlList.Add(sqlstr);
             }
@@ -349,6 +359,11 @@ namespace obtezo
 
             string checkdate = DateTime.Now.ToString(commonDefine.dateTime_formatString);
             List<string> sqlList = new List<string>();
+            if (!isLiteralList(val.Replace(systemInfo.CHECKDATE, checkdate)))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
 
             for (int count = 0; count < stimes; )
             {
@@ -398,6 +413,11 @@ namespace obtezo
             List<string> sqlList = new List<string>();
             string sqlstr = " delete from " + tableName.T_hy_huiyuanka + " where kahao='" + danhao + "'";
             sqlList.Add(sqlstr);
+            if (!isLiteralList(val))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             sqlstr = "insert into " + tableName.T_hy_huiyuanka + " values (" + val + ")";
             sqlList.Add(sqlstr);
             if (false == SqliteClass.dbStoreTran(systemInfo.strConnection, sqlList))
@@ -604,6 +624,12 @@ namespace obtezo
 
             List<string> sqlList = new List<string>();
             string checkdate = DateTime.Now.ToString(commonDefine.dateTime_formatString);
+            if (!isLiteralList(val1.Replace(systemInfo.CHECKDATE, checkdate))
+                || !isLiteralList(val2.Replace(systemInfo.CHECKDATE, checkdate)))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             if (dr.Read())
             {
                 sqlstr = "delete from " + tableName.T_hy_huiyuanka + " where kahao='" + kahao + "'";
@@ -627,6 +653,7 @@ namespace obtezo
             }
             resultData = "2" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("成功！") + commonFunction.SOCKET_SEPARATOR;
         }
+
         #endregion
 	}
 }
