@@ -58,21 +58,30 @@ namespace obtezo
             }
 
             //1、查找是否有已经存在的会员  
+            if (!isSqlId(paixuid))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             string sql_select = "select * from " + tableName.T_hy_huiyuan + " where huiyuanid<>" + paixuid;
             if (tel.Length > 0)
             {
                 if (shengfenzhen.Length > 0)
                 {
-                    sql_select += " and (telnum='" + tel + "' or shengfenzhen='" + shengfenzhen + "')";
+                    sql_select += " and (telnum='" + escapeSqlText(tel) + "' or shengfenzhen='" + escapeSqlText(shengfenzhen) + "')";
                 }
                 else
                 {
-                    sql_select += " and telnum='" + tel + "'";
+                    sql_select += " and telnum='" + escapeSqlText(tel) + "'";
                 }
             }
             else if (shengfenzhen.Length > 0)
             {
-                sql_select += " and shengfenzhen='" + shengfenzhen + "'";
+                sql_select += " and shengfenzhen='" + escapeSqlText(shengfenzhen) + "'";
+            }
+            else
+            {
+                sql_select += " and 1=0";
             }
             DataSet dataSet = SqliteClass.dbSelect(systemInfo.strConnection, sql_select);
             if (null == dataSet)
@@ -88,7 +97,7 @@ namespace obtezo
             }
 
             //2、查找是否有已经存在的会员卡
-            sql_select = "select * from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + cardId + "'";
+            sql_select = "select * from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + escapeSqlText(cardId) + "'";
             dataSet = SqliteClass.dbSelect(systemInfo.strConnection, sql_select);
             if (null == dataSet)
             {
@@ -100,14 +109,14 @@ namespace obtezo
             String checkDate = DateTime.Now.ToString(commonDefine.dateTime_formatString);
             if (dataTableReader.Read())//会员卡已存在，直接替换
             {
-                sql_select = "delete from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + cardId + "'";
+                sql_select = "delete from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + escapeSqlText(cardId) + "'";
                 sqlList.Add(sql_select);
-                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + dataTableReader["paixuid"].ToString() + "','" + cardId + "'," + hyCardFieldStr.Replace(systemInfo.CHECKDATE, dataTableReader["checkdate"].ToString()) + ")";
+                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + dataTableReader["paixuid"].ToString() + "','" + escapeSqlText(cardId) + "'," + hyCardFieldStr.Replace(systemInfo.CHECKDATE, dataTableReader["checkdate"].ToString()) + ")";
                 sqlList.Add(sql_select);
             }
             else//新卡，不存在此卡
             {
-                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + cardType + "','" + cardId + "'," + hyCardFieldStr + ",'" + checkDate + "')";
+                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + cardType + "','" + escapeSqlText(cardId) + "'," + hyCardFieldStr + ",'" + checkDate + "')";
                 sqlList.Add(sql_select);
             }
 
@@ -139,6 +148,11 @@ namespace obtezo
                 return;
             }
 
+            if (!isSqlId(huiyuanid))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             string strSql = "delete from " + tableName.T_hy_huiyuan + " where huiyuanid=" + huiyuanid;
 
             if (!SqliteClass.dbStore(systemInfo.strConnection, strSql))
@@ -171,6 +185,11 @@ namespace obtezo
             string strSql = "select * from " + tableName.T_hy_huiyuantype;
             if (huiyuanId.Length > 0)
             {
+                if (!isSqlId(huiyuanId))
+                {
+                    resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                    return;
+                }
                 strSql += " where typeid=" + huiyuanId;
             }
             strSql += " order by paixuid";
@@ -206,7 +225,7 @@ namespace obtezo
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
-            String strSql = "select * from " + tableName.T_hy_huiyuantype + " where typename='" + name + "'";
+            String strSql = "select * from " + tableName.T_hy_huiyuantype + " where typename='" + escapeSqlText(name) + "'";
             DataSet dataSet = SqliteClass.dbSelect(systemInfo.strConnection, strSql);
             if (null == dataSet)
             {
@@ -258,7 +277,12 @@ namespace obtezo
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
-            String strSql = "select * from " + tableName.T_hy_huiyuantype + " where typename='" + typeName + "' and typeid<>" + typeId;
+            if (!isSqlId(typeId))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+            String strSql = "select * from " + tableName.T_hy_huiyuantype + " where typename='" + escapeSqlText(typeName) + "' and typeid<>" + typeId;
             DataSet dataSet = SqliteClass.dbSelect(systemInfo.strConnection, strSql);
             if (null == dataSet)
             {
@@ -292,6 +316,11 @@ namespace obtezo
                 typeId = condition.Replace(commonFunction.SOCKET_SEPARATOR, "");
             }
             catch
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+            if (!isSqlId(typeId))
             {
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
@@ -379,6 +408,14 @@ namespace obtezo
             }
 
 
+            if (0 < fieldKeyStr.Length && !isSqlColumnName(fieldName))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+            beginDate = escapeSqlText(beginDate);
+            endDate = escapeSqlText(endDate);
+            fieldKeyStr = escapeSqlText(fieldKeyStr);
             string strSql = " from " + tableName.T_hy_congzhixiaofei + " where checkdate between "
                         + "'" + beginDate + "'" + " and " + "'" + endDate + "'";
             if (0 < fieldKeyStr.Length)
@@ -438,7 +475,7 @@ namespace obtezo
             string strSql;           
             strSql = "insert into " + tableName.T_hy_congzhixiaofei + " values (" + decordFieldStr.Replace(systemInfo.CHECKDATE, checkDate) + ")";
             sqlList.Add(strSql);
-            strSql = "delete from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + hhCardId + "'";
+            strSql = "delete from " + tableName.T_hy_huiyuanka + " where kahao=" + "'" + escapeSqlText(hhCardId) + "'";
             sqlList.Add(strSql);
             strSql = "insert into " + tableName.T_hy_huiyuanka + " values (" + hhCardFieldStr + ")";
             sqlList.Add(strSql);
@@ -550,9 +587,9 @@ namespace obtezo
 
             string strSql = string.Empty;
 
-            strSql = "delete from " + tableName.T_dzsw_gongneng + " where gongneng_type='" + gongnengID + "'";
+            strSql = "delete from " + tableName.T_dzsw_gongneng + " where gongneng_type='" + escapeSqlText(gongnengID) + "'";
             sqlList.Add(strSql);
-            strSql = "insert into " + tableName.T_dzsw_gongneng + " values ('" + gongnengID + "','"  + fieldStr + "')";
+            strSql = "insert into " + tableName.T_dzsw_gongneng + " values ('" + escapeSqlText(gongnengID) + "','"  + escapeSqlText(fieldStr) + "')";
             sqlList.Add(strSql);
             
 
@@ -618,6 +655,14 @@ namespace obtezo
                 return;
             }
 
+            if (0 < fieldKeyStr.Length && !isSqlColumnName(fieldName))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+            beginDate = escapeSqlText(beginDate);
+            endDate = escapeSqlText(endDate);
+            fieldKeyStr = escapeSqlText(fieldKeyStr);
             string strSql = " (select count(*) from (select sjcpName,sum(amount)amount,units,price,costPrice,sum(amount*price)as yingshou" +
                         ",sum(amount*price*price_discount/100)as shishou" +
                         ",sum((amount*price)-(amount*price*price_discount/100))as youhui" +
