@@ -330,8 +330,13 @@ namespace obtezo
                 return;
             }
             #endregion 解析参数
-            // Begin and end must each have at least 4 characters. Substring(0, 4) below runs
-            // outside the try, so a shorter value throws instead of returning -3.
+            // Begin and end must each have at least 4 characters for the Substring(0, 4) below,
+            // so a shorter value returns -3.
+            if (strBeginTime.Length < 4 || strEndTime.Length < 4)
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数错误！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             strBeginTime = escapeSqlText(strBeginTime);
             strEndTime = escapeSqlText(strEndTime);
             string strSql = string.Empty;
@@ -384,6 +389,11 @@ namespace obtezo
             #endregion 解析参数
             // Begin and end need at least 10 characters for the Substring(0, 10) below, which is
             // outside the try.
+            if (strBeginTime.Length < 10 || strEndTime.Length < 10)
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数错误！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             strBeginTime = escapeSqlText(strBeginTime);
             strEndTime = escapeSqlText(strEndTime);
             string strSql = string.Empty;
