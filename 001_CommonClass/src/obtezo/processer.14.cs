@@ -126,7 +126,7 @@ namespace obtezo
                     sFoodJson = sFoodJson.Substring(sFoodJson.IndexOf("','") + 2);
                     string sjcpName = sFoodJson.Substring(1, sFoodJson.IndexOf("','") - 1);
 
-                    if (0 > sjcpName_in.IndexOf(sjcpName))
+                    if (0 > ("," + sjcpName_in).IndexOf("," + sjcpName + ","))
                     {
                         sjcpCode_value += 1;
                         string sjclId = "0";
@@ -284,7 +284,7 @@ namespace obtezo
             {
                 try
                 {
-                    while (commonFunction.CELL_SEPARATOR.Length < seatIds.Length)
+                    while (0 < seatIds.Length)
                     {
                         j = seatIds.IndexOf(commonFunction.CELL_SEPARATOR);
                         if (-1 == j)
