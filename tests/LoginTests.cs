@@ -33,6 +33,13 @@ namespace tests
             Assert.Equal(2, processor.addUser(cashier));
             users.Clear();
             Assert.Equal(2, processor.login_user_pswd("login_cashier", "123", ref users));
+            //the reply holds the password of the user who logged in, and no other user's
+            Assert.Equal("123", users.Find(u => "login_cashier" == u["loginName"].ToString())["password"].ToString());
+            JsonData host = user.create("", "login_host", "456", "迎宾", "", "", "", "", "", "", "", "", "1", "", "正常", "", "");
+            Assert.Equal(2, processor.addUser(host));
+            users.Clear();
+            Assert.Equal(2, processor.login_user_pswd("login_cashier", "123", ref users));
+            Assert.Equal("", users.Find(u => "login_host" == u["loginName"].ToString())["password"].ToString());
             users.Clear();
             Assert.Equal(3, processor.login_user_pswd("login_cashier", "wrong", ref users));
             Assert.Empty(users);

@@ -242,7 +242,15 @@ namespace obtezo
                 resultData = "-2" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("数据库错误！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
                 return;
             }
-            CommonClass.commonFunction.makeJson(ds, ref resultData);//封装json
+            DataSet dsReply = ds.Copy();
+            foreach (DataRow dr in dsReply.Tables[0].Rows)
+            {
+                if (s_loginName != dr["loginName"].ToString().Trim() || s_password != dr["password"].ToString().Trim())
+                {
+                    dr["password"] = "";
+                }
+            }
+            CommonClass.commonFunction.makeJson(dsReply, ref resultData);//封装json
 
             string rowcount = ds.Tables[0].Rows.Count.ToString();
             //循环遍历
