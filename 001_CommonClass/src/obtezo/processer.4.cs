@@ -67,6 +67,11 @@ namespace obtezo
             List<string> storeString = new List<string>();
             string checkdate = DateTime.Now.ToString(commonDefine.dateTime_formatString);
             param = param.Replace(systemInfo.CHECKDATE, checkdate);
+            if (!isLiteralList(param))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             queryString = "insert into " + tableName.T_user + " values (null" + param + ")";
             storeString.Add(queryString);
             if (0 >= rightInfo.Length)
@@ -158,6 +163,11 @@ namespace obtezo
             List<string> storeString = new List<string>();
             queryString = "delete from " + tableName.T_user + " where userId=" + userid;
             storeString.Add(queryString);
+            if (!isLiteralList(param))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             queryString = "insert into " + tableName.T_user + " values (" + param + ")";
             storeString.Add(queryString);
             if (0 < rightInfo.Length)
@@ -498,6 +508,11 @@ namespace obtezo
             string databasestr = "";
             databasestr = "delete from " + tableName.T_shop;
             cmdStr.Add(databasestr);
+            if (!isLiteralList(param))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             databasestr = "insert into " + tableName.T_shop + " values (" + param + ",'" + DateTime.Now.ToString(commonDefine.dateTime_formatString) + "')";
             cmdStr.Add(databasestr);
             if (false == SqliteClass.dbStoreTran(systemInfo.strConnection, cmdStr))
