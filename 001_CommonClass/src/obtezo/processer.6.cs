@@ -365,12 +365,12 @@ namespace obtezo
             }
             if (!restorestr(sqlInsert, stringRequired, ref resultData))
             {
-                // If saving the options fails, the new dish is removed by its code, along with any
+                // If saving the options fails, the new dish is removed by its id, along with any
                 // of its option rows, so the dish is not left half-added.
                 sql = "delete from " +
                     CommonClass.tableName.T_sjcp +
-                    " where sjcpCode = '" + sqlText(code) + "';" +
-                    "delete " + CommonClass.tableName.T_required +
+                    " where sjcpId = " + sqlNumber(sqlInsert) + ";" +
+                    "delete from " + CommonClass.tableName.T_required +
                     " where sjcpId=" + sqlNumber(sqlInsert);
                 CommonClass.SqliteClass.dbStore(
                 CommonClass.systemInfo.strConnection, sql);
@@ -422,7 +422,10 @@ namespace obtezo
             {
                 if (!str.StartsWith("[") || !str.EndsWith("]"))
                 {
-                    resultData = "-1";
+                    resultData = "-3" +
+                        CommonClass.commonFunction.SOCKET_SEPARATOR +
+                        CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                    return false;
                 }
                 int n = -1;
                 String s1 = "";
