@@ -23,11 +23,11 @@ namespace obtezo
             try
             {
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                sjcpId = condition.Substring(0, j).Trim();
+                sjcpId = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                arr = condition.Substring(0, j).Trim();
+                arr = checkNumericId(condition.Substring(0, j).Trim());
             }
             catch
             {
@@ -192,11 +192,11 @@ namespace obtezo
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                item_id = condition.Substring(0, j).Trim();
+                item_id = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                right_id = condition.Substring(0, j).Trim();
+                right_id = checkNumericId(condition.Substring(0, j).Trim());
             }
             catch
             {
@@ -233,7 +233,7 @@ namespace obtezo
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                item_id = condition.Substring(0, j).Trim();
+                item_id = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 right_id = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
@@ -285,14 +285,15 @@ namespace obtezo
             {
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
                 groupId = condition.Substring(0, j).Trim();
+                foreach (string g in groupId.Split(',')) checkNumericId(g.Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                userId = condition.Substring(0, j).Trim();
+                userId = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                right_id = condition.Substring(0, j).Trim();
+                right_id = checkNumericId(condition.Substring(0, j).Trim());
             }
             catch
             {
@@ -333,7 +334,7 @@ namespace obtezo
             try
             {
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                groupId = condition.Substring(0, j).Trim();
+                groupId = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 right_id = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
@@ -437,7 +438,7 @@ namespace obtezo
             try
             {
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                tuicailiyou_id = condition.Substring(0, j).Trim();
+                tuicailiyou_id = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 tuicailiyou_name = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
@@ -480,7 +481,7 @@ namespace obtezo
             string tuicailiyou_id = string.Empty;
             try
             {
-                tuicailiyou_id = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
+                tuicailiyou_id = checkNumericId(condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "").Trim());
             }
             catch
             {
@@ -560,7 +561,7 @@ namespace obtezo
             try
             {
                 j = condition.IndexOf(CommonClass.commonFunction.SOCKET_SEPARATOR);
-                teshuyaoqiu_id = condition.Substring(0, j).Trim();
+                teshuyaoqiu_id = checkNumericId(condition.Substring(0, j).Trim());
                 condition = condition.Substring(j + CommonClass.commonFunction.SOCKET_SEPARATOR.Length);
 
                 teshuyaoqiu_name = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
@@ -603,7 +604,7 @@ namespace obtezo
             string teshuyaoqiu_id = string.Empty;
             try
             {
-                teshuyaoqiu_id = condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "");
+                teshuyaoqiu_id = checkNumericId(condition.Replace(CommonClass.commonFunction.SOCKET_SEPARATOR, "").Trim());
             }
             catch
             {
@@ -633,6 +634,16 @@ namespace obtezo
             }
             CommonClass.commonFunction.makeJson(ds, ref resultData);
             resultData = "2" + CommonClass.commonFunction.SOCKET_SEPARATOR + resultData + CommonClass.commonFunction.SOCKET_SEPARATOR;
+        }
+
+        //校验数字编号
+        private static string checkNumericId(string s)
+        {
+            if (s.Length > 0 && !isSqlId(s))
+            {
+                throw new FormatException();
+            }
+            return s;
         }
     }
 }
