@@ -110,7 +110,7 @@ namespace obtezo
             sql = "delete from " + CommonClass.tableName.T_workdaybegintime;
             strList.Add(sql);
 
-            sql = "insert into " + CommonClass.tableName.T_workdaybegintime + " values ('" + readString + "')";
+            sql = "insert into " + CommonClass.tableName.T_workdaybegintime + " values ('" + escapeSqlText(readString) + "')";
             strList.Add(sql);
 
             bool ret = CommonClass.SqliteClass.dbStoreTran(CommonClass.systemInfo.strConnection, strList);
@@ -168,6 +168,13 @@ namespace obtezo
 
             byte[] fileContentByte = System.Convert.FromBase64String(filecontent);
 
+            filename = System.IO.Path.GetFileName(filename);
+            if (!isLiteralList(flag_enable))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+
             bool ret = CommonClass.commonFunction.saveBytesToFile(CommonClass.systemInfo.shouyingtiaoweixinfilepath + filename, fileContentByte);
             if (!ret)
             {
@@ -182,7 +189,7 @@ namespace obtezo
             strList.Add(sql);
 
             sql = "insert into " + CommonClass.tableName.T_shouyingtiao_weixin + " values ("
-                + flag_enable + ",'" + CommonClass.systemInfo.shouyingtiaoweixinfilepath + filename + "')";
+                + flag_enable + ",'" + CommonClass.systemInfo.shouyingtiaoweixinfilepath + escapeSqlText(filename) + "')";
             strList.Add(sql);
 
             ret = CommonClass.SqliteClass.dbStoreTran(CommonClass.systemInfo.strConnection, strList);
@@ -247,6 +254,12 @@ namespace obtezo
 
             byte[] fileContentByte = System.Convert.FromBase64String(filecontent);
 
+            filename = System.IO.Path.GetFileName(filename);
+            if (!isLiteralList(flag_enable))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             bool ret = CommonClass.commonFunction.saveBytesToFile(CommonClass.systemInfo.shouyingtiaoadvfilepath + filename, fileContentByte);
             if (!ret)
             {
@@ -261,13 +274,13 @@ namespace obtezo
             strList.Add(sql);
 
             sql = "insert into " + CommonClass.tableName.T_shouyingtiao_adv + " values ("
-                + flag_enable + ",'" + CommonClass.systemInfo.shouyingtiaoadvfilepath + filename + "')";
+                + flag_enable + ",'" + CommonClass.systemInfo.shouyingtiaoadvfilepath + escapeSqlText(filename) + "')";
             strList.Add(sql);
 
             sql = "delete from " + CommonClass.tableName.T_Shouyingtiao_Adv_weizi;
             strList.Add(sql);
 
-            sql = "insert into " + CommonClass.tableName.T_Shouyingtiao_Adv_weizi + " values ('" + flag_weizi + "')";
+            sql = "insert into " + CommonClass.tableName.T_Shouyingtiao_Adv_weizi + " values ('" + escapeSqlText(flag_weizi) + "')";
             strList.Add(sql);
 
             ret = CommonClass.SqliteClass.dbStoreTran(CommonClass.systemInfo.strConnection, strList);
@@ -397,6 +410,12 @@ namespace obtezo
                 return;
             }
 
+            if (!isSqlId(seatId))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+
             string sql = "select * from " + CommonClass.tableName.T_foodListSummaryInfo
                 + " where danState<>'已清台' and danState<>'挂单' "
                 + "and danhao in (select danhao from " + CommonClass.tableName.T_order_seat + " where seatId=" + seatId + ") "
@@ -435,6 +454,7 @@ namespace obtezo
                 return;
             }
 
+            readString = escapeSqlText(readString);
             string sql = "select a.* from " + CommonClass.tableName.T_seat + " as a," + CommonClass.tableName.T_order_seat + " as b " +
                 " where a.seatId=b.seatId and b.danhao ='" + readString + "'";
 
@@ -476,7 +496,7 @@ namespace obtezo
 
             string sql = string.Empty;
 
-            sql = "select * from " + CommonClass.tableName.T_foodListDetail + " where danhao='" + readString + "'";
+            sql = "select * from " + CommonClass.tableName.T_foodListDetail + " where danhao='" + escapeSqlText(readString) + "'";
 
             DataSet ds = CommonClass.SqliteClass.dbSelect(CommonClass.systemInfo.strConnection, sql);
             if (null == ds)
@@ -577,7 +597,7 @@ namespace obtezo
                 sql = "insert into " + CommonClass.tableName.T_hy_congzhixiaofei + " values (" + conzhixiaofei.Replace(CommonClass.systemInfo.CHECKDATE, current_datetimeString) + ")";
                 strList.Add(sql);
 
-                sql = "delete from " + CommonClass.tableName.T_hy_huiyuanka + " where kahao='" + kahao + "'";
+                sql = "delete from " + CommonClass.tableName.T_hy_huiyuanka + " where kahao='" + escapeSqlText(kahao) + "'";
                 strList.Add(sql);
 
                 sql = "insert into " + CommonClass.tableName.T_hy_huiyuanka + " values (" + huiyuanka_string + ")";
