@@ -57,7 +57,7 @@ namespace obtezo
             string zhifuyuan = "";
             if (0 < userid.Length)
             {
-                sql = "select loginName,userName from " + CommonClass.tableName.T_user + " where userId=" + userid;
+                sql = "select loginName,userName from " + CommonClass.tableName.T_user + " where userId='" + userid.Replace("'", "''") + "'";
                 dataSet = CommonClass.SqliteClass.dbSelect(CommonClass.systemInfo.strConnection, sql);
                 if (dataSet == null)
                 {
@@ -187,6 +187,10 @@ namespace obtezo
                         fooditems.Remove(items[i]);
                     }
                 }
+                else
+                {
+                    fooditems.Remove(fooditem);
+                }
             }
         }
         private void addPrintFoods(List<CommonClass.fooddetails> fooditems, List<string> foods, bool isTuiCai, ref string seatid, ref string userid)
@@ -205,7 +209,7 @@ namespace obtezo
 
                     int npos = buff.IndexOf("','");
                     string curseatid = buff.Substring(2, npos - 2);
-                    if (0 > seatid.IndexOf(curseatid))
+                    if (isSqlId(curseatid) && 0 > seatid.IndexOf(curseatid))
                     {
                         seatid += curseatid + ",";
                     }
@@ -304,7 +308,7 @@ namespace obtezo
                         sql = "select a.printer from " + CommonClass.tableName.T_printsetting +
                             " as a, " + CommonClass.tableName.T_seat + 
                             " as b," + CommonClass.tableName.T_area + " as c" +
-                            " where a.itemtype='区域' and b.seatId=" + curseatid + 
+                            " where a.itemtype='区域' and b.seatId='" + curseatid.Replace("'", "''") + "'" + 
                             " and b.areaId = c.areaId" +
                             " and a.itemname=c.areaName";
                         dataSet = CommonClass.SqliteClass.dbSelect(CommonClass.systemInfo.strConnection, sql);
