@@ -243,11 +243,18 @@ namespace CommonClass
                 scroll_pl.MouseUp += scroll_pl_MouseUp;
                 items_content_pl.Parent.Controls.Add(scroll_pl);
                 scroll_pl.BringToFront();
+                _scroll_pl = scroll_pl;
+            }
+            else if (isCreateScroll && null != _scroll_pl)
+            {
+                _scroll_pl.Height = Convert.ToInt32((items_content_pl.Parent.Height * 1f / items_content_pl.Height) * items_content_pl.Parent.Height);
+                _scroll_pl.Top = Convert.ToInt32((-items_content_pl.Top * 1f / items_content_pl.Height) * items_content_pl.Parent.Height);
             }
 
         }
 
         private Point DRAGPOINT = Point.Empty;
+        private Panel _scroll_pl;
 
 
         private void scroll_pl_MouseUp(object sender, MouseEventArgs e)
