@@ -134,7 +134,7 @@ namespace CommonClass
             if (ALIGN_CENTER == align)
             {
                 StringFormat sf = new StringFormat();
-                sf.LineAlignment = StringAlignment.Center;
+                sf.LineAlignment = StringAlignment.Near;
 
                 // Only text wider than width is wrapped. Shorter centred text is drawn as one
                 // line.
