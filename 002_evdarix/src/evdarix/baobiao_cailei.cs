@@ -884,7 +884,7 @@ namespace evdarix
             while (true)
             {
                 DataTable tmpntb = new DataTable();
-                int count = processor.report_cailei(starttime, endtime, dicColName, condition, this.currentPage_order_new.ToString(), sysInfo.orderspagesize.ToString(), ref tmpntb);
+                int count = processor.report_cailei(starttime, endtime, dicColName, condition, safeCount.ToString(), pagesize.ToString(), ref tmpntb);
                 // A negative count is treated as a failed query. The progress dialog is closed and
                 // nothing is written.
                 if (0 > count)
