@@ -460,7 +460,7 @@ namespace evdarix
             string endtime = (string)paras[5];
             string condition = (string)paras[6];
             DataTable orders = null;
-            int pagesize = 100;
+            int pagesize = sysInfo.orderspagesize;
             int count_all = 0;
             int pageIndex = 0;
             // Pages are fetched from index 0 upward. The loop stops after the first page whose
