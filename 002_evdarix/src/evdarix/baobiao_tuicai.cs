@@ -505,7 +505,7 @@ namespace evdarix
             {
                 DataTable tbl = new DataTable();
                 int lastid = processor.report_tuicai(starttime, endtime, columnName, columncontent, ctype,
-                    nextpage.ToString(), sysInfo.orderspagesize.ToString(), ref tbl);
+                    nextpage.ToString(), sumpage.ToString(), ref tbl);
                 if (0 > lastid)
                 {
                     dlg.closedlg();
