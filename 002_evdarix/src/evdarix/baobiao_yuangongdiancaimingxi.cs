@@ -252,7 +252,18 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
 
-            order_new_lb_totalorders.Invoke(label_order_new_totalordersInvoker);
+            try
+            {
+                order_new_lb_totalorders.Invoke(label_order_new_totalordersInvoker);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
 
             MyInvoke order_new_cbb_currentpageInvoker = () =>
             {
@@ -267,7 +278,16 @@ namespace evdarix
                 }
             };
 
-            order_new_cbb_currentpage.Invoke(order_new_cbb_currentpageInvoker);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(order_new_cbb_currentpageInvoker);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
