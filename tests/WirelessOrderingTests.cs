@@ -98,6 +98,24 @@ namespace tests
         }
 
         [Fact]
+        public void HandheldOpensATableForTheWaiterLoggedInOnIt()
+        {
+            Assert.Equal(2, processor.addUser(user.create("", "wx14", "123", "无线", "", "", "", "", "", "", "", "", "1", "", "正常", "", "")));
+            Assert.Equal(2, processor.addArea("wx14区", "正常"));
+            List<JsonData> areas = new List<JsonData>();
+            processor.getArea(ref areas);
+            JsonData area = areas.Find(a => "wx14区" == a["areaName"].ToString());
+            Assert.Equal(2, processor.addDesktop(desktop.create("", area["areaId"].ToString(), "wx14区", "7714", "wx14桌", "", "4", desktop.WORKSTATE_EMPTY, desktop.STATE_USE, "")));
+            Request(7, "DL   124", "           wx14 123");
+
+            //open table line: the table's 4-character code, the guests from column 6, the waiter's name from column 8
+            Assert.Equal("KT   124\r\n开台成功!", Request(8, "KT   124", "7714 02wx14"));
+            List<JsonData> desktops = new List<JsonData>();
+            processor.getDesktops("", "7714", "", "", "'正常'", ref desktops);
+            Assert.Equal(desktop.WORKSTATE_WORK, desktops[0]["workState"].ToString());
+        }
+
+        [Fact]
         public void WrongPasswordIsAnsweredWithOneRefusal()
         {
             Assert.Equal(2, processor.addUser(user.create("", "wx13", "123", "无线", "", "", "", "", "", "", "", "", "1", "", "正常", "", "")));

@@ -142,7 +142,7 @@ namespace evdarix
                                 _result += "点菜宝未登录！";
                                 break;
                             }
-                            if (cydUser["username"].ToString() == cydusername)
+                            if (cydUser["username"].ToString() != cydusername)
                             {
                                 _result += "不是当前登录的服务员，请重新登录！";
                                 break;
@@ -703,7 +703,7 @@ namespace evdarix
                                     _result = _result + dj["seatName"].ToString().Trim() + "  ";
                                 }
                             }
-                            _result = areaname + "空闲餐台：\r\n" + _result;
+                            _result = _result.Insert(_result.IndexOf("\r\n") + 2, areaname + "空闲餐台：\r\n");
 
 
 
