@@ -379,8 +379,8 @@ namespace evdarix
             foodstype_lv2_btns_lst = fdtype_btns;
 
             // A valid selectindex wins. Otherwise index 1, the first entry after 'all', is chosen
-            // when there are at least two buttons. With one button, current_foodstype_lv2 is left
-            // unchanged.
+            // when there are at least two buttons. With one button, current_foodstype_lv2 is set
+            // to 0.
             if (selectindex >= 0 && selectindex < foodstype_lv2_btns_lst.Count)
 			{
                 current_foodstype_lv2 = selectindex;
@@ -388,6 +388,10 @@ namespace evdarix
             else if (foodstype_lv2_btns_lst.Count > 1)
             {
                 current_foodstype_lv2 = 1;
+            }
+            else
+            {
+                current_foodstype_lv2 = 0;
             }
             appFunction.resetBtnsBg(current_foodstype_lv2,foodstype_lv2_btns_lst,
                                    Properties.Resources.diancai_foodtype2,
