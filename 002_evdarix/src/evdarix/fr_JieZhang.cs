@@ -984,6 +984,11 @@ namespace evdarix
                         MessageBox.Show(this, Properties.Resources.fr_JieZhang_order_jiezhang_huiyuankacuowu, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                         return;
                     }
+                    if (0M > num)
+                    {
+                        MessageBox.Show(this, Properties.Resources.fr_JieZhang_order_jiezhang_huiyuankacuowu, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
+                        return;
+                    }
                     indata["yuer"] = num.ToString("0.00");
                     indata["danhao"] = this.currentorder._danhao;
                     indata["note"] = Properties.Resources.fr_JieZhang_kanexiaofei;
@@ -1061,7 +1066,7 @@ namespace evdarix
         {
             // Every recalculation restarts from _totalMoney. Earlier changes to
             // _totalMoney_needpay are dropped here, not stacked. The steps then run in a fixed
-            // order: card and online discount, custom discount, coupons, direct discount, and
+            // order: card and online discount, custom discount, service fee, coupons, direct discount, and
             // rounding last.
             this.currentorder._totalMoney_needpay = this.currentorder._totalMoney;
             string text = "";
@@ -1155,6 +1160,12 @@ namespace evdarix
             {
                 this.currentorder.refreshNeedpayByZheKou();
             }
+            decimal fuwufei = 0M;
+            this.currentorder.getFuwufei(ref fuwufei);
+            if (0M < fuwufei)
+            {
+                this.currentorder._totalMoney_needpay += fuwufei;
+            }
             this.mylb_zhekou.setText(Properties.Resources.fr_JieZhang_zidingyizhehoujine + "：￥" + this.currentorder._totalMoney_needpay.ToString("0.00"), ContentAlignment.MiddleLeft);
             this.mylb_zhekou.Width = CommonClass.commonFunction.widthForString(this.mylb_zhekou.Text, this.mylb_zhekou.Font, base.CreateGraphics());
             if (this.currentorder.obrotix_coupon != null)
@@ -1181,7 +1192,10 @@ namespace evdarix
                 this.mlb_obrotix_youhuiquan_money.setText(Properties.Resources.fr_JieZhang_mhtyouhuihoujine + "：￥" + this.currentorder._totalMoney_needpay.ToString("0.00"), ContentAlignment.MiddleLeft);
                 this.mlb_obrotix_youhuiquan_money.Width = CommonClass.commonFunction.widthForString(this.mlb_obrotix_youhuiquan_money.Text, this.mlb_obrotix_youhuiquan_money.Font, base.CreateGraphics());
             }
-            this.tb_mianqulingtou.Text = this.currentorder.zhijieyouhui.ToString("0.00");
+            if (!this.tb_mianqulingtou.Focused)
+            {
+                this.tb_mianqulingtou.Text = this.currentorder.zhijieyouhui.ToString("0.00");
+            }
             // The direct discount is taken after coupons and before rounding. Example: 100.00 due
             // with 3.40 off gives 96.60, and rounding index 0 then makes it 97.00.
             this.currentorder._totalMoney_needpay -= this.currentorder.zhijieyouhui;
@@ -1230,8 +1244,8 @@ namespace evdarix
             {
                 // The card is cleared before the lookup, so a failed or empty lookup leaves no
                 // card attached. A negative result means the lookup failed and 0 means no card was
-                // found. Otherwise the first match is used. The Leave handler repeats this, so
-                // pressing Enter and then leaving the box looks the card up twice.
+                // found. Otherwise the first match is used. The Leave handler repeats this only
+                // when the box no longer matches the attached card.
                 this.currentorder.huiyuan_js = null;
                 if (0 < ((TextBox) sender).Text.Trim().Length)
                 {
@@ -1261,6 +1275,11 @@ namespace evdarix
 
         private void tb_huiyuan_Leave(object sender, EventArgs e)
         {
+            string kahao = (this.currentorder.huiyuan_js != null) ? this.currentorder.huiyuan_js["kahao"].ToString() : "";
+            if (kahao == ((TextBox) sender).Text.Trim())
+            {
+                return;
+            }
             this.currentorder.huiyuan_js = null;
             if (0 < ((TextBox) sender).Text.Trim().Length)
             {
