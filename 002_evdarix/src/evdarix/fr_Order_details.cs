@@ -165,6 +165,7 @@ namespace evdarix
                     string feedflag = _jd["flag"].ToString();
                     if (0 < feedflag.Length)
                     {
+                        Label lb_name = lb;
                         int index = 0;
                         try
                         {
@@ -199,12 +200,16 @@ namespace evdarix
                         }
                         if (0 < index)
                         {
-                            if (0 < lb.Text.Length)
+                            if (lb != lb_name)
                             {
                                 lb.Text = lb.Text + "/" + obrotix_orderdetails.food_flag_v[index - 1];
                             }
                             else
                             {
+                                lb = new Label();
+                                lb.AutoSize = true;
+                                lb.Font = ft;
+                                flp_content_od.Controls.Add(lb);
                                 lb.Text = obrotix_orderdetails.food_flag_v[index - 1];
                             }
                             _jd["name"] = new LitJson.JsonData(_jd["name"].ToString() + "(" + lb.Text + ")");
@@ -259,6 +264,8 @@ namespace evdarix
         private void btn_printchecks_Click(object sender, EventArgs e)
         {
 
+            if (0 >= orderdetails.Count)
+                return;
             order _changedOrder = order.creatFromObrotixOrder(orderdetails, obrotix_od["sourcetype"].ToString(), "新订单", false);  // 生成 order 对象。 不包括饭店付款方式
             _changedOrder._custom_nichen =  orderdetails[0]["nichen"].ToString();
             _changedOrder._danhao = obrotix_od["danhao"].ToString();  // 订单号完全顾客端的订单号保持一致
