@@ -424,7 +424,7 @@ namespace evdarix
             }
             foodstype_lv2_btns_lst = lst;
             // A valid selectindex wins. Otherwise the first real subcategory is chosen when there
-            // is more than one button, else the previous index is kept.
+            // is more than one button, else index 0 is used.
             if (selectindex >= 0 && selectindex < foodstype_lv2_btns_lst.Count)
             {
                 current_foodstype_lv2 = selectindex;
@@ -432,6 +432,10 @@ namespace evdarix
             else if (foodstype_lv2_btns_lst.Count > 1)
             {
                 current_foodstype_lv2 = 1;
+            }
+            else
+            {
+                current_foodstype_lv2 = 0;
             }
             appFunction.resetBtnsBg(current_foodstype_lv2, foodstype_lv2_btns_lst, Properties.Resources.diancai_foodtype2, Properties.Resources.diancai_foodtype2_down, Properties.Resources.diancai_foodtype2_cover);
 
@@ -575,7 +579,7 @@ namespace evdarix
             content_foods_more_pl.Top = 0;
             content_foods_more_pl.Left = 0;
             //翻页功能只作用于菜品面板上，而不作用于其它功能按钮上
-            Control[] ctls_tmp = content_foods_more_pl.Controls.Find("content", false);
+            Control[] ctls_tmp = foods_pl.Controls.Find("content", false);
             if (ctls_tmp == null)
             {
                 return;
