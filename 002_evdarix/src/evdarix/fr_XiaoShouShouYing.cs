@@ -456,6 +456,10 @@ namespace evdarix
             {
                 current_foodstype_lv2 = 1;
             }
+            else
+            {
+                current_foodstype_lv2 = 0;
+            }
 
             appFunction.resetBtnsBg(current_foodstype_lv2, foodstype_lv2_btns_lst, Properties.Resources.diancai_foodtype2, Properties.Resources.diancai_foodtype2_down, Properties.Resources.diancai_foodtype2_cover);
 
@@ -599,7 +603,7 @@ namespace evdarix
             content_foods_more_pl.Top = 0;
             content_foods_more_pl.Left = 0;
 
-            Control[] foods_ctls = content_foods_more_pl.Controls.Find("content", false);
+            Control[] foods_ctls = foods_pl.Controls.Find("content", false);
             if (null == foods_ctls) return;
             if (0 >= foods_ctls.Length) return;
 
