@@ -218,6 +218,7 @@ namespace evdarix
                 tb_zhekou.SelectAll();
                 MessageBox.Show(this, Properties.Resources.huiyuan_modify_btn_ok_Click_zhekoulu, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                 tb_zhekou.Clear();
+                return;
             }
             huiyuan_js["zhekou"] = tb_zhekou.Text.Trim();
 
@@ -661,11 +662,11 @@ namespace evdarix
                     {
                         cbb_huiyunatype_Clicked(false);
                     }
+                    // Set before the selection, and only when the index changes, so the
+                    // SelectedIndexChanged it raises returns early instead of loading type
+                    // defaults. That handler resets the flag.
+                    cbb_huiyuantype.Tag = cbb_huiyuantype.SelectedIndex != i;
                     cbb_huiyuantype.SelectedIndex = i;
-                    // Set after the selection, so the selection above has already run
-                    // SelectedIndexChanged with type defaults. The flag makes the next
-                    // SelectedIndexChanged return early, and that handler resets it.
-                    cbb_huiyuantype.Tag = true;
 
                     if ("TRUE" == li["flag_hasmoney"].ToString())
                     {
