@@ -191,6 +191,7 @@ namespace evdarix
                 tb_zhekou.SelectAll();
                 MessageBox.Show(this, Properties.Resources.huiyuan_modify_btn_ok_Click_zhekoulu, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                 tb_zhekou.Clear();
+                return;
             }
             hyk_js["zhekou"] = tb_zhekou.Text.Trim();
 
