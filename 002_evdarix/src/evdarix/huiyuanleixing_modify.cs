@@ -277,11 +277,16 @@ namespace evdarix
 
         private void tb_int_TextChanged(object sender, EventArgs e)
         {
+            string partial = ((TextBox)sender).Text;
+            if (partial == "" || partial == "-" || partial == "." || partial == "-.")
+            {
+                return;
+            }
             try
             {
-                // This runs on every edit, so any text that is not a decimal, including an empty
-                // box, is rejected. The text is selected before the message appears and is cleared
-                // after it.
+                // This runs on every edit, so any text that is not a decimal is rejected, apart
+                // from an empty box or a lone sign or point still being typed. The text is selected
+                // before the message appears and is cleared after it.
                 decimal.Parse(((TextBox)sender).Text);
             }
             catch
@@ -295,6 +300,10 @@ namespace evdarix
 
         private void tb_zhekou_TextChanged(object sender, EventArgs e)
         {
+            if (((TextBox)sender).Text.Length == 0)
+            {
+                return;
+            }
             if (!zhekouCheck())
             {
                 ((TextBox)sender).Focus();
