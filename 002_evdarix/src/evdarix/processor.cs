@@ -2147,7 +2147,7 @@ namespace evdarix
 
         public static int getHY_moneyrecode(string type, string starttime, string endtime, string key, string condition, string pageid, string pagesize, ref List<LitJson.JsonData> tmp)
         {
-            string cmd = appFunction.getCmd(appFunction.COMMAND_GET_HUIYUANLEIXING, starttime + commonFunction.SOCKET_SEPARATOR + endtime + commonFunction.SOCKET_SEPARATOR + key + commonFunction.SOCKET_SEPARATOR + condition + commonFunction.SOCKET_SEPARATOR + pageid + commonFunction.SOCKET_SEPARATOR + pagesize + commonFunction.SOCKET_SEPARATOR + type);
+            string cmd = appFunction.getCmd(appFunction.COMMAND_GET_HUIYUANLICUN_V2, starttime + commonFunction.SOCKET_SEPARATOR + endtime + commonFunction.SOCKET_SEPARATOR + key + commonFunction.SOCKET_SEPARATOR + condition + commonFunction.SOCKET_SEPARATOR + pageid + commonFunction.SOCKET_SEPARATOR + pagesize + commonFunction.SOCKET_SEPARATOR + type);
             SocketClient sc = new SocketClient();
             string response = sc.sendRequestAndGetResponse(cmd, sysInfo.serverip, sysInfo.serverport);
             string state = appFunction.getstate(response);
