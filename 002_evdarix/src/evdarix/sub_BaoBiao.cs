@@ -158,7 +158,7 @@ namespace evdarix
 
                 // Same width as the header image above it.
                 menu_pl.Width = left_top_pl.Width;
-                menu_pl.Height = this.Width - left_top_pl.Width;
+                menu_pl.Height = this.Height - left_top_pl.Height;
                 // Placed directly under the header image, so it depends on left_top_pl's height
                 // set above.
                 menu_pl.Top = left_top_pl.Bottom;
@@ -344,6 +344,10 @@ namespace evdarix
             // highlight must follow the shown report.
             this.current_menu = btnname;
             this.refreshMenuBtnBg();
+            foreach (Control old_ctl in main_content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             main_content_pl.Controls.Clear();
 
             // Plain if blocks rather than else-if. This works because the Menus strings are all
