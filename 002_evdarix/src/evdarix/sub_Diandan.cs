@@ -1300,7 +1300,8 @@ namespace evdarix
                 return;            
             }
 
-            // An order with no dishes in any of these states is cleared without a payment window.
+            // An order with no dishes in these states, or one already checked out, is cleared
+            // without a payment window.
             if (0>=o.fooditems.Count&&"新订单" == o._danState)
             {
                 qingtai(o);
@@ -1309,7 +1310,7 @@ namespace evdarix
             {
                 qingtai(o);
             }
-            else if (0 >= o.fooditems.Count && "已结账" == o._danState)
+            else if ("已结账" == o._danState)
             {
                 qingtai(o);
             }
