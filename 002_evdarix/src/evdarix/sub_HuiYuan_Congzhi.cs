@@ -597,8 +597,8 @@ namespace evdarix
                                                                     end,
                                                                     key,
                                                                     term,
-                                                                    currentPage_order_new.ToString(),
-                                                                    sysInfo.orderspagesize.ToString(),
+                                                                    counter.ToString(),
+                                                                    onceCount.ToString(),
                                                                     ref tmpdt
                                                                 );
                 // A negative count aborts the export and closes the progress dialog. A zero count
