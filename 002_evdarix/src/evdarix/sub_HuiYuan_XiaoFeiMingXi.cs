@@ -195,7 +195,7 @@ namespace evdarix
             while (true)
             {
                 DataTable dt_orders = new DataTable();
-                int ret = processor.getHY_moneyrecode("", starttime, endtime, keyname, queryKey, this.currentPage_order_new.ToString(), sysInfo.orderspagesize.ToString(), ref dt_orders);
+                int ret = processor.getHY_moneyrecode("", starttime, endtime, keyname, queryKey, getCount.ToString(), pagesize.ToString(), ref dt_orders);
                 if (0 > ret)
                 {
                     pb.closedlg();
