@@ -302,6 +302,7 @@ namespace evdarix{
             else
             if (0 == loadRes)
             {   // 无数据
+                dgv_area_items.DataSource = null;
                 return;
             }
 
@@ -334,6 +335,7 @@ namespace evdarix{
             else
             if (0 == loadRes)
             {   // 无数据
+                dgv_desktop_items.DataSource = null;
                 return;
             }
 
