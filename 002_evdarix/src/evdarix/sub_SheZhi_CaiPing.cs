@@ -654,10 +654,11 @@ namespace evdarix
                 MessageBox.Show(this, Properties.Resources.fr_DianCai_loadFoods_caipinjiazaishibai, Properties.Resources.sub_shujutongbu_tongbushuju_foodtypes_tishi);
                 return;
             }
-            // On 0 the DataSource is not replaced, so the grid keeps its previous rows. For
-            // example, after the last dish is deleted, that dish stays listed.
+            // On 0 the DataSource is cleared, so the grid shows no rows. For example, after the
+            // last dish is deleted, the grid becomes empty.
             if (0 == rel)
             {
+                dgv_caiping_items.DataSource = null;
                 return;
             }
 
