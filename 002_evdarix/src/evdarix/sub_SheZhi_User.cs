@@ -380,6 +380,7 @@ namespace evdarix
             //------隐藏列
             dgv_user_items.Columns["GroupId"].Visible = false;
             dgv_user_items.Columns["checkdate"].Visible = false;
+            dgv_user_items.Columns["password"].Visible = false;
             //------
             dgv_user_items.Columns["groupName"].HeaderText = Properties.Resources.sub_SheZhi_User_loadDgv_user_items_juese;
             // The header is the resource text with a literal "ID" appended.
