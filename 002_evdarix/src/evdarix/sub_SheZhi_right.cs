@@ -61,6 +61,8 @@ namespace evdarix
             }
             else 
             {
+                select_item_id = string.Empty;
+                select_item_type = string.Empty;
                 return;
             }
             if (tc_rights.TabPages.Count > 0)
