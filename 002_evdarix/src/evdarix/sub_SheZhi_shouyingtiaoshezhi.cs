@@ -65,7 +65,14 @@ namespace evdarix
             OpenFileDialog ofd = new OpenFileDialog();
             if (DialogResult.OK != ofd.ShowDialog(this))
                 return;
-            pb_advbmp.Image = Image.FromFile(ofd.FileName);
+            try
+            {
+                pb_advbmp.Image = Image.FromFile(ofd.FileName);
+            }
+            catch
+            {
+                return;
+            }
             // The path is kept in Tag so save can take the extension from it. A picture downloaded
             // from the server leaves Tag null.
             pb_advbmp.Tag = ofd.FileName;
@@ -208,7 +215,17 @@ namespace evdarix
             string serverpath = (string)param[0];
             List<byte> data = processor.downloadFromServer(serverpath, sysInfo.serverip, sysInfo.serverport_download);
             if (null != data) {
-                pb_advbmp.Image=commonFunction.ByteToImage(data.ToArray());
+                Image img = commonFunction.ByteToImage(data.ToArray());
+                try
+                {
+                    BeginInvoke(new Action(() =>
+                    {
+                        if (null == pb_advbmp.Tag)
+                            pb_advbmp.Image = img;
+                    }));
+                }
+                catch (InvalidOperationException)
+                { }
             }
         }
 
