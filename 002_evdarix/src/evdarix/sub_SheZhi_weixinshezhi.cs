@@ -109,7 +109,14 @@ namespace evdarix
             }
             // Image.FromFile keeps the file open for as long as the image lives. The path is kept
             // in Tag so that save can take the extension from it.
-            this.pb_advbmp.Image = Image.FromFile(fd.FileName);
+            try
+            {
+                this.pb_advbmp.Image = Image.FromFile(fd.FileName);
+            }
+            catch
+            {
+                return;
+            }
             this.pb_advbmp.Tag = fd.FileName;
         }
         /// <summary>
@@ -172,7 +179,17 @@ namespace evdarix
             // A null download leaves the current image in place.
             if (null != img)
             {
-                this.pb_advbmp.Image = commonFunction.ByteToImage(img.ToArray());
+                Image bmp = commonFunction.ByteToImage(img.ToArray());
+                try
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        if (null == this.pb_advbmp.Tag)
+                            this.pb_advbmp.Image = bmp;
+                    }));
+                }
+                catch (InvalidOperationException)
+                { }
             }
         }
         private void cb_bmp_show_CheckedChanged(object sender, EventArgs e)
