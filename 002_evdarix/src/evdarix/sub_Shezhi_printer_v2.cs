@@ -727,7 +727,7 @@ namespace evdarix
         {
             List<LitJson.JsonData> ljdFoodtype = new List<LitJson.JsonData>();
             int r = processor.getFoodType("", "", ref ljdFoodtype);
-            if (0 < r)
+            if (0 <= r)
             {
                 return ljdFoodtype;
             }
@@ -737,7 +737,7 @@ namespace evdarix
         {
             List<LitJson.JsonData> ljdArea = new List<LitJson.JsonData>();
             int r = processor.getArea(ref ljdArea);
-            if (0 < r)
+            if (0 <= r)
             {
                 return ljdArea;
             }
@@ -762,8 +762,8 @@ namespace evdarix
             newPrinterSetting.printer_jiezhang = currentInfo.current_printersettings.printer_jiezhang; 
 
             List<LitJson.JsonData> ljdFoodType = getFoodType();
-            // A failed or empty food-type query returns null, so no food-type entries are added in
-            // this pass.
+            // A failed food-type query returns null, so the existing food-type entries are kept as
+            // they are in this pass; an empty one leaves none.
             if (ljdFoodType != null)
             {
                 foreach (var item in ljdFoodType)
@@ -790,6 +790,13 @@ namespace evdarix
                     }
                 }
             }
+            else
+            {
+                foreach (var old_item in currentInfo.current_printersettings.foodtype_items)
+                {
+                    newPrinterSetting.foodtype_items.Add(old_item);
+                }
+            }
 
             List<LitJson.JsonData> ljdArea = getArea();
             if (ljdArea != null)
@@ -811,6 +818,13 @@ namespace evdarix
                             newPrinterSetting.area_items.Add(item_find);
                         }
                     }
+                }
+            }
+            else
+            {
+                foreach (var old_item in currentInfo.current_printersettings.area_items)
+                {
+                    newPrinterSetting.area_items.Add(old_item);
                 }
             }
             newPrinterSetting.state = 4;
