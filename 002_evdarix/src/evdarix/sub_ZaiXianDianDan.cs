@@ -485,8 +485,10 @@ namespace evdarix
             // 自动打印
             if (currentInfo.current_printersettings.flag_print_checks_Auto)
             {
-                // printOrders is reset only on page 0, so pages reached through the paging step
-                // below add to the same batch.
+                // The scan runs on the UI thread, so the grid and printOrders are only touched there.
+                MyInvoke mi4 = new MyInvoke(() => {
+                // printOrders is reset on page 0 and once a batch is handed over, so pages reached
+                // through the paging step below add to the same batch.
                 if (0 == currentPage_order_new)
                 {
                     printOrders.Clear();
@@ -570,23 +572,27 @@ namespace evdarix
                 // so a batch that is cut short by paging is never marked as printed.
                 checkdate_lastprint = checkdate_lastprint_now;
 
+                // The print thread gets its own copy, taken before the question so a refresh that
+                // runs while the question is open cannot empty it. printOrders then starts empty.
+                List<orderdetails> list = new List<orderdetails>(printOrders);
+                printOrders.Clear();
+
                 // The question is asked once per control lifetime. The flag is set before the
                 // dialog, and the watermark has already moved. If the user answers No, this batch
                 // is dropped for good, and later batches print without asking.
                 if (!flag_isAskTodaysOrderPrint)
                 {
                     flag_isAskTodaysOrderPrint = true;
-                    if (DialogResult.Yes != MessageBox.Show(Resources.sub_ZaiXianDianDan_initPagectls_order_new_jintianyou + printOrders.Count + Resources.sub_ZaiXianDianDan_initPagectls_order_new_xindanmeiyoudayin, Resources.sub_ZaiXianDianDan_initPagectls_order_new_gukedan, MessageBoxButtons.YesNo))
+                    if (DialogResult.Yes != MessageBox.Show(Resources.sub_ZaiXianDianDan_initPagectls_order_new_jintianyou + list.Count + Resources.sub_ZaiXianDianDan_initPagectls_order_new_xindanmeiyoudayin, Resources.sub_ZaiXianDianDan_initPagectls_order_new_gukedan, MessageBoxButtons.YesNo))
                     {
                         return;
                     }
                 }
 
-                // The print thread gets its own copy, because printOrders is cleared and refilled
-                // by the next refresh pass while printing may still be running.
-                List<orderdetails> list = new List<orderdetails>(printOrders);
                 System.Threading.Thread t = new System.Threading.Thread(printChecks);
                 t.Start(list);
+                });
+                dgv_order_new.Invoke(mi4);
             }
         }
 
