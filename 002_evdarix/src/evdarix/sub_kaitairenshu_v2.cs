@@ -191,9 +191,13 @@ namespace evdarix
 
         void tb_rensu_TextChanged(object sender, EventArgs e)
         {
-            // This runs on every keystroke. Clearing the box (empty text) or entering something
-            // too large for an int throws, and the message shows mid-edit. Zero and negative
-            // numbers are accepted.
+            // This runs on every keystroke. An empty box is skipped until the user confirms;
+            // entering something too large for an int throws, and the message shows mid-edit.
+            // Zero and negative numbers are accepted.
+            if (((TextBox)sender).Text.Trim().Length == 0)
+            {
+                return;
+            }
             try
             {
                 this._od._customerNum = Convert.ToInt32(((TextBox)sender).Text.Trim());
