@@ -841,7 +841,8 @@ namespace evdarix
                                 // The backspace removes the character the previous tap typed. This
                                 // relies on the caret still sitting just after it in the focused
                                 // field.
-                                mySendKeys("{BACKSPACE}" + last_keys);
+                                mySendKeys("{BACKSPACE}");
+                                mySendKeys(last_keys);
                             }
                             else
                             {
