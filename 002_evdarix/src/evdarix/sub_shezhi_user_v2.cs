@@ -671,12 +671,16 @@ namespace evdarix
         }
 
         /// <summary>
-        /// A click anywhere on a node's row, on the text or on the checkbox, toggles it here under
+        /// A click on a node's row, on the text or on the checkbox, toggles it here under
         /// the raised flag. The built-in toggle from the checkbox is cancelled in BeforeCheck, so
         /// the node changes only through this handler.
         /// </summary>
         private void tv_rights_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
+            if (TreeViewHitTestLocations.PlusMinus == this.tv_rights.HitTest(e.Location).Location)
+            {
+                return;
+            }
             //会触发 beforcheck
             this.isNodeCheckedChangging = true;
             //取反
@@ -722,12 +726,12 @@ namespace evdarix
         {
             foreach (TreeNode item_left in parent.Nodes)
             {
-                if (item_left.Checked)
+                if (item_left.Checked && 0 == item_left.Nodes.Count)
                 {
                     JsonData j = (JsonData)item_left.Tag;
                     // Writes into the Tag object itself, so the tree's JsonData keeps the groupID
-                    // of the last save. A type node shares its Tag with its first right, so when
-                    // both are ticked the list holds that object twice.
+                    // of the last save. Only rights, the leaf nodes, are collected; a type node
+                    // shares its Tag with its first right and is skipped.
                     j["groupID"] = groupid;
                     j["right_id"] = j["right_id"].ToString();
                     this.grouprights_lst.Add(j);
@@ -774,6 +778,7 @@ namespace evdarix
             // The list is rebuilt whatever the result, so even a failed delete resets the
             // selection to the first role.
             this.loadGroup();
+            this.loadRight(this.current_groupitem);
         }
 
         /// <summary>
@@ -833,6 +838,7 @@ namespace evdarix
             if (0 >= groupname.Trim().Length)
             {
                 this.loadGroup();
+                this.loadRight(this.current_groupitem);
                 return;
             }
             int rt = processor.addUserType(groupname.Trim(), "正常");
@@ -851,6 +857,7 @@ namespace evdarix
             }
 
             this.loadGroup();
+            this.loadRight(this.current_groupitem);
         }
 
         #endregion 角色权限分配:
