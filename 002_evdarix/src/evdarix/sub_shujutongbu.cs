@@ -161,6 +161,18 @@ namespace evdarix
             mybtn.setBg(Properties.Resources.to_right);
             mybtn.Click += new EventHandler(btn_toright_Click);
 
+            myLabel mybtn_toleft = new myLabel();
+            pn_middle.Controls.Add(mybtn_toleft);
+            mybtn_toleft.Tag = type;
+            mybtn_toleft.Width = mybtn.Width;
+            mybtn_toleft.Height = mybtn.Height;
+            mybtn_toleft.Top = mybtn.Top + mybtn.Height * 2;
+            mybtn_toleft.Left = mybtn.Left;
+            Bitmap bmp_toleft = (Bitmap)Properties.Resources.to_right.Clone();
+            bmp_toleft.RotateFlip(RotateFlipType.RotateNoneFlipX);
+            mybtn_toleft.setBg(bmp_toleft);
+            mybtn_toleft.Click += new EventHandler(btn_toleft_Click);
+
             Panel pn_new = new Panel();
             pn_main.Controls.Add(pn_new);
             // The left panel fills exactly up to the middle strip. With the example widths, this
