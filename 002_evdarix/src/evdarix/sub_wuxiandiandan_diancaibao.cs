@@ -89,11 +89,12 @@ namespace evdarix
             List<string> diancaibaolst = diancaibao_bl42x.get_diancaibao();
             foreach (string bianhao in diancaibaolst)
             {
-                // Only the first three characters are kept, so a saved "002 1" comes back as
-                // "002". This matches the three-digit numbering the on-screen steps suggest.
-                if (3 < bianhao.Length)
+                // The " 1" suffix after the last space is dropped, so a saved "002 1" comes back as
+                // "002".
+                int bianhaospacepos = bianhao.LastIndexOf(" ");
+                if (0 < bianhaospacepos)
                 {
-                    addBianhao(bianhao.Substring(0, 3));
+                    addBianhao(bianhao.Substring(0, bianhaospacepos));
                 }
                 else
                 {
