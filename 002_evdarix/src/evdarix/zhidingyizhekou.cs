@@ -241,12 +241,13 @@ namespace evdarix
         /// <param name="e"></param>
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            // Row i maps to fooditems[i] because rows were added in list order and there is no
-            // new-row placeholder. The cell holds text, so it is parsed back to int. Tag must hold
+            // Each row maps to fooditems by its row-number cell (1-based), so the grid's sort order
+            // does not matter. The cell holds text, so it is parsed back to int. Tag must hold
             // the hosting dlg_TMPL2 before OK or Cancel is clicked.
             for (int count = 0; count < dgv.Rows.Count; count++)
             {
-                currentorder.fooditems[count]._discountprice = int.Parse(dgv["折扣", count].Value.ToString());
+                int itemIndex = int.Parse(dgv[Properties.Resources.sub_ZaiXianDianDan_getorders_xuhao, count].Value.ToString()) - 1;
+                currentorder.fooditems[itemIndex]._discountprice = int.Parse(dgv["折扣", count].Value.ToString());
             }
             ((dlg_TMPL2)this.Tag).result = RESULT_OK;
             ((dlg_TMPL2)this.Tag).Close();
