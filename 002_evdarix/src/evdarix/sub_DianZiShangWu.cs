@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Management;
@@ -116,6 +117,10 @@ namespace evdarix
             appFunction.resetBtnsBg(name, menubtns_lst, Properties.Resources.btn_gray, Properties.Resources.btn_green_cover, Properties.Resources.btn_gray_cover);
 
             // Content is cleared first, so any early return below leaves the panel empty.
+            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             content_pl.Controls.Clear();
 
             if (name.CompareTo(Menus.serverlist)==0)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -84,6 +85,10 @@ namespace evdarix
             appFunction.resetBtnsBg(current_menu, menubtns_lst, evdarix.Properties.Resources.btn_gray,
                 evdarix.Properties.Resources.btn_gray_down, evdarix.Properties.Resources.btn_gray_cover);
 
+            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             content_pl.Controls.Clear();
 
             // Each page sizes itself to content_pl in its own Load.

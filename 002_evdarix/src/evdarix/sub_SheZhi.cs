@@ -124,7 +124,7 @@ namespace evdarix
             main_content_pl.Left = middle_pl.Right;
             //左-下
             menu_pl.Width = left_top_pl.Width;
-            menu_pl.Height = this.Width - left_top_pl.Width;
+            menu_pl.Height = this.Height - left_top_pl.Height;
             menu_pl.Top = left_top_pl.Bottom;
             menu_pl.Left = 0;
             //调用函数
@@ -291,6 +291,10 @@ namespace evdarix
             refreshMenuBtnBg();
             // A name that matches no Menus value still clears this panel and removes every
             // highlight, but opens no window.
+            foreach (Control old_ctl in main_content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             main_content_pl.Controls.Clear();
 
             #region 菜类菜品维护

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -178,6 +179,10 @@ namespace evdarix
 
             // Cleared before the rights check, so a refused authorisation leaves the panel empty
             // while the new menu stays highlighted.
+            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             content_pl.Controls.Clear();
             if (_title.CompareTo(Menus.guandanjiezhang) == 0)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
@@ -103,7 +104,7 @@ namespace evdarix {
             main_content_pl.Left = middle_pl.Right;
             lst.Add(main_content_pl);
             menu_pl.Width = left_top_pl.Width;
-            menu_pl.Height = this.Width - left_top_pl.Width;
+            menu_pl.Height = this.Height - left_top_pl.Height;
             menu_pl.Top = left_top_pl.Bottom;
             menu_pl.Left = 0;
             lst.Add(menu_pl);
@@ -242,6 +243,10 @@ namespace evdarix {
             current_menu = btnname;
             refreshMenuBtnBg();
             // Drops the previous panel before the new one is added.
+            foreach (Control old_ctl in this.main_content_pl.Controls.Cast<Control>().ToList())
+            {
+                old_ctl.Dispose();
+            }
             this.main_content_pl.Controls.Clear();
             // Only the handheld unit has a maintenance panel. Any other name shows the centred
             // placeholder image.
