@@ -705,8 +705,13 @@ namespace evdarix
         private void tb_int_TextChanged(object sender, EventArgs e)
         {
             if (flag_isload) { return; }//加载过程中不要考虑以下
-            // Runs on every change. Any decimal passes, but empty text fails the parse and shows
-            // the prompt.
+            string partial = ((TextBox)sender).Text;
+            if (partial == "" || partial == "-" || partial == "." || partial == "-.")
+            {
+                return;
+            }
+            // Runs on every change. Any decimal passes, and so do an empty box or a lone sign or
+            // point still being typed.
             try { decimal.Parse(((TextBox)sender).Text); }
             catch
             {
@@ -720,6 +725,10 @@ namespace evdarix
         private void tb_zhekou_TextChanged(object sender, EventArgs e)
         {
             if (flag_isload) { return; }//加载过程中不要考虑以下
+            if (((TextBox)sender).Text.Length == 0)
+            {
+                return;
+            }
             if (!zhekouCheck())
             {
                 ((TextBox)sender).Focus();

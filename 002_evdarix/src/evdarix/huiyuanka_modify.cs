@@ -515,7 +515,13 @@ namespace evdarix
         private void tb_int_TextChanged(object sender, EventArgs e)
         {
             // Shared by count, points, balance and credit limit. Any text that is not a whole
-            // number, including empty text, shows the message and empties the box.
+            // number, apart from an empty box or a lone sign still being typed, shows the message
+            // and empties the box.
+            string partial = ((TextBox)sender).Text;
+            if (partial == "" || partial == "-")
+            {
+                return;
+            }
             try
             {
                 Convert.ToInt32(((TextBox)sender).Text);
@@ -531,6 +537,10 @@ namespace evdarix
 
         private void tb_zhekou_TextChanged(object sender, EventArgs e)
         {
+            if (((TextBox)sender).Text.Length == 0)
+            {
+                return;
+            }
             if (!zhekouCheck())
             {
                 ((TextBox)sender).Focus();
