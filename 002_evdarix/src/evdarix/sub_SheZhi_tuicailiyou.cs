@@ -170,6 +170,7 @@ namespace evdarix
             }
             else if (res == 0)
             {
+                dgv_tui_items.DataSource = null;
                 return;
             }
             dgv_tui_items.DataSource = allitems;
