@@ -417,6 +417,9 @@ namespace evdarix
             {
                 this.tv_rights.Enabled = true;
             }
+            // A failed load below leaves no tree, so the previous role's rights cannot be saved
+            // to this one.
+            this.tv_rights.Nodes.Clear();
 
             // The button's Tag holds the role's JsonData, set in loadGroup.
             string groupid = ((JsonData)this.group_btn_lst[groupitem].Tag)["groupID"].ToString();
