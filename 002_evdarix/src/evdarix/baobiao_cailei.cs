@@ -588,7 +588,18 @@ namespace evdarix
             {
                 this.order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             };
-            this.order_new_lb_totalorders.Invoke(le);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(le);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             MyInvoke pe = () =>
             {
@@ -602,7 +613,17 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            this.order_new_cbb_currentpage.Invoke(pe);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(pe);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
 
         }
 

@@ -220,7 +220,18 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count.ToString() + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             });
             // This runs on a worker thread, so every control update goes through Invoke.
-            order_new_lb_totalorders.Invoke(uiInvoke_00);
+            try
+            {
+                order_new_lb_totalorders.Invoke(uiInvoke_00);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
 
 
@@ -237,7 +248,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            order_new_cbb_currentpage.Invoke(uiInvoke_01);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(uiInvoke_01);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
         /// <summary>
         /// All four links and the combo are disabled first (LinkVisited doubles as "disabled"). A

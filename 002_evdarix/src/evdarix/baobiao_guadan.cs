@@ -198,7 +198,18 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            this.order_new_lb_totalorders.Invoke(threadShow);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(threadShow);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             //选择目前的页数的下拉框
             MyInvoke threadShow2 = delegate
             {
@@ -210,7 +221,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            this.order_new_cbb_currentpage.Invoke(threadShow2);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(threadShow2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
         /// <summary>
         /// Every path first greys all four links and disables the page box, since LinkVisited

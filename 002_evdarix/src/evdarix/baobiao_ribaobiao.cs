@@ -216,7 +216,15 @@ namespace evdarix
           delegate() {
             this.order_new_lb_totalorders.Text = "（共" + count + "条）";
           });
-      order_new_lb_totalorders.Invoke(ctl); 
+      try {
+        order_new_lb_totalorders.Invoke(ctl); 
+      }
+      catch (InvalidOperationException) {
+        if (!this.IsDisposed && this.IsHandleCreated) {
+          throw;
+        }
+        return;
+      }
       MyInvoke ctl2 = new MyInvoke(
           delegate() {
             this.initCbb_currentpage(order_new_cbb_currentpage, count);
@@ -229,7 +237,14 @@ namespace evdarix
               this.order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
             } 
           });
-      order_new_cbb_currentpage.Invoke(ctl2); 
+      try {
+        order_new_cbb_currentpage.Invoke(ctl2); 
+      }
+      catch (InvalidOperationException) {
+        if (!this.IsDisposed && this.IsHandleCreated) {
+          throw;
+        }
+      }
     }
 
     /// <summary>

@@ -228,7 +228,18 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             }
             );
-            order_new_lb_totalorders.Invoke(mi);
+            try
+            {
+                order_new_lb_totalorders.Invoke(mi);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             MyInvoke mi1 = new MyInvoke(delegate
             {
                 initCbb_currentpage(order_new_cbb_currentpage, count);
@@ -242,7 +253,17 @@ namespace evdarix
                 }
             }
             );
-            order_new_cbb_currentpage.Invoke(mi1);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(mi1);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
         /// <summary>
         /// Runs on every page change. With flag_justfreshctl_order_new set, it only re-enables the

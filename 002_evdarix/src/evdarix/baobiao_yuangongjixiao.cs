@@ -304,7 +304,18 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             });
-            order_new_lb_totalorders.Invoke(invoke);
+            try
+            {
+                order_new_lb_totalorders.Invoke(invoke);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             invoke = new MyInvoke(() =>
             {
@@ -317,7 +328,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            order_new_cbb_currentpage.Invoke(invoke);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(invoke);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
         delegate void MyInvoke();
         //刷新当前页

@@ -216,7 +216,18 @@ namespace evdarix
       };
       // Runs on the thread that created the label and waits for it, because this method runs on a
       // worker thread started by initPagectls.
-      order_new_lb_totalorders.Invoke(inv);//必须同步
+      try
+      {
+        order_new_lb_totalorders.Invoke(inv);//必须同步
+      }
+      catch (InvalidOperationException)
+      {
+        if (!this.IsDisposed && this.IsHandleCreated)
+        {
+          throw;
+        }
+        return;
+      }
 
       inv = delegate
       {
@@ -229,7 +240,17 @@ namespace evdarix
           order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
         }
       };
-      order_new_cbb_currentpage.Invoke(inv);//必须同步
+      try
+      {
+        order_new_cbb_currentpage.Invoke(inv);//必须同步
+      }
+      catch (InvalidOperationException)
+      {
+        if (!this.IsDisposed && this.IsHandleCreated)
+        {
+          throw;
+        }
+      }
     }
 
     private void order_new_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)

@@ -266,7 +266,18 @@ namespace evdarix
             };
             // This runs on a worker thread, so the labels and the list are only touched through
             // Invoke on the thread that created them.
-            this.order_new_lb_totalorders.Invoke(a);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(a);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             MyInvoke o = delegate
             {
@@ -283,7 +294,17 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            this.order_new_cbb_currentpage.Invoke(o);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(o);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         /// <summary>

@@ -222,7 +222,18 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
 
             };
-            order_new_lb_totalorders.Invoke(myInvoke);
+            try
+            {
+                order_new_lb_totalorders.Invoke(myInvoke);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             MyInvoke myInvoke_cbb_pagectls = () =>
             {
                 initCbb_currentpage(order_new_cbb_currentpage, count);
@@ -234,7 +245,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            order_new_cbb_currentpage.Invoke(myInvoke_cbb_pagectls);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(myInvoke_cbb_pagectls);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         private void order_new_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)

@@ -664,7 +664,18 @@ namespace evdarix
             {
                 this.order_new_lb_totalorders.Text = "(" + Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + ")";
             };
-            this.order_new_lb_totalorders.Invoke(waiting);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(waiting);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             MyInvoke waiting1 = delegate
             {
                 this.initCbb_currentpage(this.order_new_cbb_currentpage, count);
@@ -677,7 +688,17 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            this.order_new_cbb_currentpage.Invoke(waiting1);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(waiting1);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         private void loadBtns()

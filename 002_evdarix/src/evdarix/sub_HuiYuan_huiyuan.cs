@@ -318,7 +318,18 @@ namespace evdarix
                 this.order_new_lb_totalorders.Text = "（" +  evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong
             + count + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             };
-            this.order_new_lb_totalorders.Invoke(udpateTotalOrders_order_new);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(udpateTotalOrders_order_new);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             #endregion
             #region 更新翻页控制控件 order_new
             MyInvoke initCbb_currentpage_order_new = delegate()
@@ -336,7 +347,17 @@ namespace evdarix
                 }
             };
 
-            this.order_new_cbb_currentpage.Invoke(initCbb_currentpage_order_new);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(initCbb_currentpage_order_new);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
 
             #endregion
         }

@@ -230,7 +230,18 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            order_new_lb_totalorders.Invoke(invoke1);
+            try
+            {
+                order_new_lb_totalorders.Invoke(invoke1);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             MyInvoke invoke2 = delegate
             {
                 initCbb_currentpage(order_new_cbb_currentpage, count);
@@ -240,7 +251,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            order_new_cbb_currentpage.Invoke(invoke2);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(invoke2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         /// <summary>

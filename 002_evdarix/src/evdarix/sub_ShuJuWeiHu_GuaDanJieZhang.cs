@@ -156,7 +156,18 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            this.order_new_lb_totalorders.Invoke(threadShow);
+            try
+            {
+                this.order_new_lb_totalorders.Invoke(threadShow);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
             MyInvoke threadShow2 = delegate
             {
                 initCbb_currentpage(order_new_cbb_currentpage, count);
@@ -166,7 +177,17 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            this.order_new_cbb_currentpage.Invoke(threadShow2);
+            try
+            {
+                this.order_new_cbb_currentpage.Invoke(threadShow2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         /// <summary>

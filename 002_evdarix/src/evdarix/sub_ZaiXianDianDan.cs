@@ -235,7 +235,18 @@ namespace evdarix
                     });
                     // Control changes must run on the UI thread. Invoke blocks this thread until
                     // the reload call returns.
-                    order_new_cbb_currentpage.Invoke(mi);
+                    try
+                    {
+                        order_new_cbb_currentpage.Invoke(mi);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        if (!this.IsDisposed && this.IsHandleCreated)
+                        {
+                            throw;
+                        }
+                        return;
+                    }
                 }
             }
         }
@@ -466,7 +477,18 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_querendan, "）");
             });
-            order_new_lb_totalorders.Invoke(mi);
+            try
+            {
+                order_new_lb_totalorders.Invoke(mi);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             MyInvoke mi2 = new MyInvoke(() =>
             {
@@ -479,7 +501,18 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            order_new_cbb_currentpage.Invoke(mi2);
+            try
+            {
+                order_new_cbb_currentpage.Invoke(mi2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
 
             // 自动打印
@@ -770,7 +803,18 @@ namespace evdarix
             {
                 order_ok_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_dayindan, "）");
             });
-            order_ok_lb_totalorders.Invoke(mi);
+            try
+            {
+                order_ok_lb_totalorders.Invoke(mi);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             MyInvoke mi2 = new MyInvoke(() =>
             {
@@ -781,7 +825,17 @@ namespace evdarix
                     order_ok_cbb_currentpage.SelectedIndex = currentPage_order_ok;
                 }
             });
-            order_ok_cbb_currentpage.Invoke(mi2);
+            try
+            {
+                order_ok_cbb_currentpage.Invoke(mi2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
 
@@ -949,7 +1003,18 @@ namespace evdarix
             {
                 order_cancel_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_wentidan, "）");
             });
-            order_cancel_lb_totalorders.Invoke(mi);
+            try
+            {
+                order_cancel_lb_totalorders.Invoke(mi);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+                return;
+            }
 
             MyInvoke mi2 = new MyInvoke(() =>
             {
@@ -960,7 +1025,17 @@ namespace evdarix
                     order_cancel_cbb_currentpage.SelectedIndex = currentPage_order_cancel;
                 }
             });
-            order_cancel_cbb_currentpage.Invoke(mi2);
+            try
+            {
+                order_cancel_cbb_currentpage.Invoke(mi2);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    throw;
+                }
+            }
         }
 
         private void order_cancel_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)
