@@ -597,6 +597,10 @@ namespace obtezo
             {
                 sqlstr += " and shengfenzhen='" + shengfenzhen + "'";
             }
+            else
+            {
+                sqlstr += " and 1=0";
+            }
 
             DataSet ds = SqliteClass.dbSelect(systemInfo.strConnection, sqlstr);
             if (null == ds)
