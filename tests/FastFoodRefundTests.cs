@@ -11,7 +11,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 6, fast food and refunds: the counter screen's jobs (fr_XiaoShouShouYing, the held
+    /// Fast food and refunds: the counter screen's jobs (fr_XiaoShouShouYing, the held
     /// order picker, fr_tuidan) through the terminal's order and processor against the real
     /// server, then the branch a refund rests on.
     /// </summary>

@@ -14,7 +14,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, members: member types, members with cards, top-up, spending records and paying a
+    /// Members: member types, members with cards, top-up, spending records and paying a
     /// table's bill by card, through the terminal's processor and classes against the real server.
     /// </summary>
     [Collection("server")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// The online platform (issue 10): binding, data sync, online orders, coupons and the takings
+    /// The online platform: binding, data sync, online orders, coupons and the takings
     /// upload, through the terminal's processor and the real server against the platform's stand-in.
     /// </summary>
     [Collection("server")]

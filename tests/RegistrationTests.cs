@@ -5,7 +5,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Registration (issue 11): the shop's details saved through the terminal's processor on the real
+    /// Registration: the shop's details saved through the terminal's processor on the real
     /// server, and phone activation, which the platform's SMS check (the stand-in) always refuses.
     /// </summary>
     [Collection("server")]

@@ -13,7 +13,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 8: reports, staff performance and data maintenance, with bills made through the
+    /// Reports, staff performance and data maintenance, with bills made through the
     /// terminal's own order class (open table, order, send, pay or hold) against the real server.
     /// </summary>
     [Collection("server")]

@@ -12,7 +12,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 9, reservations: recorded, listed, marked arrived and the time window saved, through
+    /// Reservations: recorded, listed, marked arrived and the time window saved, through
     /// the terminal's processor against the real server.
     /// </summary>
     [Collection("server")]

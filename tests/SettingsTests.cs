@@ -9,7 +9,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 4, the settings: dishes and categories, areas and tables, roles, users and rights,
+    /// The settings: dishes and categories, areas and tables, roles, users and rights,
     /// return reasons, service charge and business-day start, each saved through the terminal's
     /// processor against the real server and read back as the settings pages read it.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 5, table service and checkout: the table map's jobs through the terminal's classes
+    /// Table service and checkout: the table map's jobs through the terminal's classes
     /// (order, processor) against the real server, then the rules they rest on.
     /// </summary>
     [Collection("server")]

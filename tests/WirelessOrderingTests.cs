@@ -12,7 +12,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 12, wireless ordering: the BL42X handhelds' data files and their requests, which the base
+    /// Wireless ordering: the BL42X handhelds' data files and their requests, which the base
     /// station program hands to the main window as message 1280 with a request file TXT\T&lt;n&gt;.TXT.
     /// </summary>
     [Collection("server")]
