@@ -4,7 +4,7 @@
 set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
 dir=$root/run/obtezo
-dotnet build "$root/001_CommonClass/src/obtezo/obtezo.csproj" -o "$dir" -v q -nologo
+dotnet build "$root/CommonClass/src/obtezo/obtezo.csproj" -o "$dir" -v q -nologo
 cp /usr/lib/mono/4.5/mono-service.exe "$dir/"
 . "$root/scripts/setcfg.sh"
 setcfg "$dir/config/config.cfg" serverpath "http://127.0.0.1:${PLATFORM_PORT:-8088}/"

@@ -5,7 +5,7 @@
 set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
 dir=$root/run/evdarix
-dotnet build "$root/002_evdarix/src/evdarix/evdarix.csproj" -o "$dir" -v q -nologo
+dotnet build "$root/evdarix/src/evdarix/evdarix.csproj" -o "$dir" -v q -nologo
 # the wireless-ordering base station's driver WX.exe: its stand-in (stubs/wx) beside the terminal
 cc -o "$dir/WX.exe" "$root/stubs/wx/WX.c"
 . "$root/scripts/setcfg.sh"
