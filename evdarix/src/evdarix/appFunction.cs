@@ -501,7 +501,7 @@ namespace evdarix
         {
             JsonData return_message = new JsonData();
 
-            if (processor.getShopInfo(ref return_message) == sysInfo.NET_NO_OBROTIX_SERVER)
+            if (2 == processor.getShopInfo(ref return_message))
             {
                 return return_message;
             }
