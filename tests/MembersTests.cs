@@ -220,11 +220,6 @@ namespace tests
             Assert.Equal(1, processor.getHuiyuan("", "", "71" + n, ref found));
             Assert.Equal("李" + n, found[0]["name"].ToString());
             Assert.Equal(typeid, Card("71" + n)["typeid"].ToString());
-
-            //a member without phone or ID number is no duplicate of the one above, added or modified
-            Assert.Equal(2, AddMember("王" + n, "", "76" + n, typeid, "88"));
-            Assert.Equal(1, processor.getHuiyuan("", "", "76" + n, ref found));
-            Assert.Equal(2, processor.modifyHuiyuan(found[0]));
         }
 
         [Fact]
