@@ -509,6 +509,39 @@ namespace evdarix
             return null;
         }
 
+        /// <summary>
+        /// Runs d on ctl's thread, for a worker thread that updates a screen. False when the screen
+        /// was closed meanwhile (disposed or without its window); any other failure is thrown.
+        /// </summary>
+        public static bool invokeUnlessClosed(Control screen, Control ctl, Delegate d)
+        {
+            try
+            {
+                ctl.Invoke(d);
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                if (!screen.IsDisposed && screen.IsHandleCreated)
+                {
+                    throw;
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Disposes every control that parent holds, so a page being replaced releases its window
+        /// handles and resources; disposing removes each from parent.
+        /// </summary>
+        public static void disposeControls(Control parent)
+        {
+            for (int i = parent.Controls.Count - 1; i >= 0; i--)
+            {
+                parent.Controls[i].Dispose();
+            }
+        }
+
         public static void update()
         {
             commonFunction.runLog("update start...");

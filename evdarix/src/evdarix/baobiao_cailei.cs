@@ -588,16 +588,8 @@ namespace evdarix
             {
                 this.order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, le))
             {
-                this.order_new_lb_totalorders.Invoke(le);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -613,17 +605,7 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(pe);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, pe);
 
         }
 

@@ -220,16 +220,8 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count.ToString() + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             });
             // This runs on a worker thread, so every control update goes through Invoke.
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, uiInvoke_00))
             {
-                order_new_lb_totalorders.Invoke(uiInvoke_00);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -248,17 +240,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            try
-            {
-                order_new_cbb_currentpage.Invoke(uiInvoke_01);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, uiInvoke_01);
         }
         /// <summary>
         /// All four links and the combo are disabled first (LinkVisited doubles as "disabled"). A

@@ -198,16 +198,8 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, threadShow))
             {
-                this.order_new_lb_totalorders.Invoke(threadShow);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             //选择目前的页数的下拉框
@@ -221,17 +213,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(threadShow2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, threadShow2);
         }
         /// <summary>
         /// Every path first greys all four links and disables the page box, since LinkVisited

@@ -216,13 +216,7 @@ namespace evdarix
           delegate() {
             this.order_new_lb_totalorders.Text = "（共" + count + "条）";
           });
-      try {
-        order_new_lb_totalorders.Invoke(ctl); 
-      }
-      catch (InvalidOperationException) {
-        if (!this.IsDisposed && this.IsHandleCreated) {
-          throw;
-        }
+      if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, ctl)) {
         return;
       }
       MyInvoke ctl2 = new MyInvoke(
@@ -237,14 +231,7 @@ namespace evdarix
               this.order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
             } 
           });
-      try {
-        order_new_cbb_currentpage.Invoke(ctl2); 
-      }
-      catch (InvalidOperationException) {
-        if (!this.IsDisposed && this.IsHandleCreated) {
-          throw;
-        }
-      }
+      appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, ctl2);
     }
 
     /// <summary>

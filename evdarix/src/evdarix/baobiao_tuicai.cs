@@ -228,16 +228,8 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             }
             );
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, mi))
             {
-                order_new_lb_totalorders.Invoke(mi);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             MyInvoke mi1 = new MyInvoke(delegate
@@ -253,17 +245,7 @@ namespace evdarix
                 }
             }
             );
-            try
-            {
-                order_new_cbb_currentpage.Invoke(mi1);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, mi1);
         }
         /// <summary>
         /// Runs on every page change. With flag_justfreshctl_order_new set, it only re-enables the

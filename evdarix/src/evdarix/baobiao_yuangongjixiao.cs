@@ -304,16 +304,8 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             });
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, invoke))
             {
-                order_new_lb_totalorders.Invoke(invoke);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -328,17 +320,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            try
-            {
-                order_new_cbb_currentpage.Invoke(invoke);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, invoke);
         }
         delegate void MyInvoke();
         //刷新当前页

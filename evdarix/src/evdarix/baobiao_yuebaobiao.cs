@@ -216,16 +216,8 @@ namespace evdarix
       };
       // Runs on the thread that created the label and waits for it, because this method runs on a
       // worker thread started by initPagectls.
-      try
+      if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, inv))//必须同步
       {
-        order_new_lb_totalorders.Invoke(inv);//必须同步
-      }
-      catch (InvalidOperationException)
-      {
-        if (!this.IsDisposed && this.IsHandleCreated)
-        {
-          throw;
-        }
         return;
       }
 
@@ -240,17 +232,7 @@ namespace evdarix
           order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
         }
       };
-      try
-      {
-        order_new_cbb_currentpage.Invoke(inv);//必须同步
-      }
-      catch (InvalidOperationException)
-      {
-        if (!this.IsDisposed && this.IsHandleCreated)
-        {
-          throw;
-        }
-      }
+      appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, inv);//必须同步
     }
 
     private void order_new_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)

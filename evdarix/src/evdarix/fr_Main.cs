@@ -248,10 +248,7 @@ namespace evdarix
         //页面铺满内容区
         private void showContent(Control ctl)
         {
-            foreach (Control old in content_pl.Controls)
-            {
-                old.Dispose();
-            }
+            appFunction.disposeControls(content_pl);
             content_pl.Controls.Clear();
             ctl.Width = content_pl.Width;
             ctl.Height = content_pl.Height;

@@ -344,10 +344,7 @@ namespace evdarix
             // highlight must follow the shown report.
             this.current_menu = btnname;
             this.refreshMenuBtnBg();
-            foreach (Control old_ctl in main_content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(main_content_pl);
             main_content_pl.Controls.Clear();
 
             // Plain if blocks rather than else-if. This works because the Menus strings are all

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Management;
@@ -117,10 +116,7 @@ namespace evdarix
             appFunction.resetBtnsBg(name, menubtns_lst, Properties.Resources.btn_gray, Properties.Resources.btn_green_cover, Properties.Resources.btn_gray_cover);
 
             // Content is cleared first, so any early return below leaves the panel empty.
-            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(content_pl);
             content_pl.Controls.Clear();
 
             if (name.CompareTo(Menus.serverlist)==0)

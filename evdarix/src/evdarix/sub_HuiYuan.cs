@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -85,10 +84,7 @@ namespace evdarix
             appFunction.resetBtnsBg(current_menu, menubtns_lst, evdarix.Properties.Resources.btn_gray,
                 evdarix.Properties.Resources.btn_gray_down, evdarix.Properties.Resources.btn_gray_cover);
 
-            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(content_pl);
             content_pl.Controls.Clear();
 
             // Each page sizes itself to content_pl in its own Load.

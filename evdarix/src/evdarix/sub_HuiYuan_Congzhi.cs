@@ -266,16 +266,8 @@ namespace evdarix
             };
             // This runs on a worker thread, so the labels and the list are only touched through
             // Invoke on the thread that created them.
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, a))
             {
-                this.order_new_lb_totalorders.Invoke(a);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -294,17 +286,7 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(o);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, o);
         }
 
         /// <summary>

@@ -222,16 +222,8 @@ namespace evdarix
                 order_new_lb_totalorders.Text = "（" + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
 
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, myInvoke))
             {
-                order_new_lb_totalorders.Invoke(myInvoke);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             MyInvoke myInvoke_cbb_pagectls = () =>
@@ -245,17 +237,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            try
-            {
-                order_new_cbb_currentpage.Invoke(myInvoke_cbb_pagectls);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, myInvoke_cbb_pagectls);
         }
 
         private void order_new_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)

@@ -664,16 +664,8 @@ namespace evdarix
             {
                 this.order_new_lb_totalorders.Text = "(" + Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong + count + Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + ")";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, waiting))
             {
-                this.order_new_lb_totalorders.Invoke(waiting);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             MyInvoke waiting1 = delegate
@@ -688,17 +680,7 @@ namespace evdarix
                     this.order_new_cbb_currentpage.SelectedIndex = this.currentPage_order_new;
                 }
             };
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(waiting1);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, waiting1);
         }
 
         private void loadBtns()

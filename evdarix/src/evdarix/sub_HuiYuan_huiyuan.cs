@@ -318,16 +318,8 @@ namespace evdarix
                 this.order_new_lb_totalorders.Text = "（" +  evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_gong
             + count + evdarix.Properties.Resources.sub_HuiYuan_XiaoFeiMingXi_initPagectls_order_new_tiao + "）";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, udpateTotalOrders_order_new))
             {
-                this.order_new_lb_totalorders.Invoke(udpateTotalOrders_order_new);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             #endregion
@@ -347,17 +339,7 @@ namespace evdarix
                 }
             };
 
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(initCbb_currentpage_order_new);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, initCbb_currentpage_order_new);
 
             #endregion
         }

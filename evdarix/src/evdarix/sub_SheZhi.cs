@@ -291,10 +291,7 @@ namespace evdarix
             refreshMenuBtnBg();
             // A name that matches no Menus value still clears this panel and removes every
             // highlight, but opens no window.
-            foreach (Control old_ctl in main_content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(main_content_pl);
             main_content_pl.Controls.Clear();
 
             #region 菜类菜品维护

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -179,10 +178,7 @@ namespace evdarix
 
             // Cleared before the rights check, so a refused authorisation leaves the panel empty
             // while the new menu stays highlighted.
-            foreach (Control old_ctl in content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(content_pl);
             content_pl.Controls.Clear();
             if (_title.CompareTo(Menus.guandanjiezhang) == 0)
             {

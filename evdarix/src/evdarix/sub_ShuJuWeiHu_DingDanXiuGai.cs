@@ -230,16 +230,8 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, invoke1))
             {
-                order_new_lb_totalorders.Invoke(invoke1);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             MyInvoke invoke2 = delegate
@@ -251,17 +243,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            try
-            {
-                order_new_cbb_currentpage.Invoke(invoke2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, invoke2);
         }
 
         /// <summary>

@@ -156,16 +156,8 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = "（共" + count + "条）";
             };
-            try
+            if (!appFunction.invokeUnlessClosed(this, this.order_new_lb_totalorders, threadShow))
             {
-                this.order_new_lb_totalorders.Invoke(threadShow);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
             MyInvoke threadShow2 = delegate
@@ -177,17 +169,7 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             };
-            try
-            {
-                this.order_new_cbb_currentpage.Invoke(threadShow2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, this.order_new_cbb_currentpage, threadShow2);
         }
 
         /// <summary>

@@ -235,16 +235,8 @@ namespace evdarix
                     });
                     // Control changes must run on the UI thread. Invoke blocks this thread until
                     // the reload call returns.
-                    try
+                    if (!appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, mi))
                     {
-                        order_new_cbb_currentpage.Invoke(mi);
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        if (!this.IsDisposed && this.IsHandleCreated)
-                        {
-                            throw;
-                        }
                         return;
                     }
                 }
@@ -477,16 +469,8 @@ namespace evdarix
             {
                 order_new_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_querendan, "）");
             });
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_lb_totalorders, mi))
             {
-                order_new_lb_totalorders.Invoke(mi);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -501,16 +485,8 @@ namespace evdarix
                     order_new_cbb_currentpage.SelectedIndex = currentPage_order_new;
                 }
             });
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_new_cbb_currentpage, mi2))
             {
-                order_new_cbb_currentpage.Invoke(mi2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -803,16 +779,8 @@ namespace evdarix
             {
                 order_ok_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_dayindan, "）");
             });
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_ok_lb_totalorders, mi))
             {
-                order_ok_lb_totalorders.Invoke(mi);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -825,17 +793,7 @@ namespace evdarix
                     order_ok_cbb_currentpage.SelectedIndex = currentPage_order_ok;
                 }
             });
-            try
-            {
-                order_ok_cbb_currentpage.Invoke(mi2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_ok_cbb_currentpage, mi2);
         }
 
 
@@ -1003,16 +961,8 @@ namespace evdarix
             {
                 order_cancel_lb_totalorders.Text = string.Format("{0}{1}{2}{3}{4}", "（", Resources.sub_ZaiXianDianDan_gongyou, count, Resources.sub_ZaiXianDianDan_wentidan, "）");
             });
-            try
+            if (!appFunction.invokeUnlessClosed(this, order_cancel_lb_totalorders, mi))
             {
-                order_cancel_lb_totalorders.Invoke(mi);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
                 return;
             }
 
@@ -1025,17 +975,7 @@ namespace evdarix
                     order_cancel_cbb_currentpage.SelectedIndex = currentPage_order_cancel;
                 }
             });
-            try
-            {
-                order_cancel_cbb_currentpage.Invoke(mi2);
-            }
-            catch (InvalidOperationException)
-            {
-                if (!this.IsDisposed && this.IsHandleCreated)
-                {
-                    throw;
-                }
-            }
+            appFunction.invokeUnlessClosed(this, order_cancel_cbb_currentpage, mi2);
         }
 
         private void order_cancel_cbb_currentpage_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
@@ -243,10 +242,7 @@ namespace evdarix {
             current_menu = btnname;
             refreshMenuBtnBg();
             // Drops the previous panel before the new one is added.
-            foreach (Control old_ctl in this.main_content_pl.Controls.Cast<Control>().ToList())
-            {
-                old_ctl.Dispose();
-            }
+            appFunction.disposeControls(this.main_content_pl);
             this.main_content_pl.Controls.Clear();
             // Only the handheld unit has a maintenance panel. Any other name shows the centred
             // placeholder image.
