@@ -767,7 +767,7 @@ namespace evdarix
             item.Left = length;
             myctls.Add(item);
             decimal num5 = 0M;
-            // A service fee above zero gets its own row and is added to the amount due here.
+            // A service fee above zero gets its own row; refreshXiaofeixinxi adds it to the amount due.
             this.currentorder.getFuwufei(ref num5);
             if (0M < num5)
             {
@@ -780,7 +780,6 @@ namespace evdarix
                 item.Top = num2 + (num4 * myctls.Count);
                 item.Left = length;
                 myctls.Add(item);
-                this.currentorder._totalMoney_needpay += num5;
             }
             CommonClass.myLabel label2 = new CommonClass.myLabel();
             label2.BackColor = color;
