@@ -92,5 +92,20 @@ namespace tests
             string id = users.Find(u => "login_waiter" == u["loginName"].ToString())["userId"].ToString();
             Assert.False(sub_SheZhi_right.hasRight_user(id, "9"));
         }
+
+        [Fact]
+        public void ARememberedLoginIsNotKeptAsPlainText()
+        {
+            Assert.Equal(2, processor.addUser(user.create("", "login_remember", "pw7", "", "", "", "", "", "", "", "", "", "1", "", "正常", "", "")));
+            fr_Login form = new fr_Login();
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((TextBox)typeof(fr_Login).GetField("tb_username", f).GetValue(form)).Text = "login_remember";
+            ((TextBox)typeof(fr_Login).GetField("tb_pswd", f).GetValue(form)).Text = "pw7";
+            ((Control)typeof(fr_Login).GetField("checkbox", f).GetValue(form)).Tag = true;
+            typeof(fr_Login).GetMethod("btn_ok_clicked", f).Invoke(form, null);
+            Assert.Equal(1, form.result);
+            Assert.Equal("login_remember", commonFunction.getFromConfigFile(sysInfo.userConfigFile, "last_login_user_name"));
+            Assert.NotEqual("pw7", commonFunction.getFromConfigFile(sysInfo.userConfigFile, "last_login_pswd"));
+        }
     }
 }

@@ -330,6 +330,35 @@ namespace tests
         }
 
         [Fact]
+        public void TheReceiptsPictureDownloadsAndAFileTheDataDoesNotNameDoesNot()
+        {
+            // as the WeChat receipt page saves its picture and loads it back
+            JsonData wx = new JsonData();
+            wx[shouyingtiaoweixin.show_bmp] = "TRUE";
+            wx[shouyingtiaoweixin.show_text] = "TRUE";
+            wx[shouyingtiaoweixin.weixin_text] = "scan " + tag;
+            byte[] picture = System.Text.Encoding.ASCII.GetBytes("picture " + tag);
+            Assert.Equal(2, processor.saveShouyingtiaoWeixin("wx" + tag + ".png", picture, wx));
+            List<JsonData> saved = new List<JsonData>();
+            Assert.True(0 < processor.getShouyingtiaoWeixin(ref saved));
+            Assert.Equal(picture, processor.downloadFromServer(saved[0][shouyingtiaoweixin.bmpfilepath].ToString().Trim(), sysInfo.serverip, sysInfo.serverport_download).ToArray());
+            Assert.Empty(processor.downloadFromServer(System.IO.Path.Combine(server.Dir, "DC_data.db"), sysInfo.serverip, sysInfo.serverport_download));
+        }
+
+        [Fact]
+        public void ALabelSizedAfterItsAutoSizedTextKeepsTheSizeAsked()
+        {
+            CommonClass.myLabel label = new CommonClass.myLabel();
+            new System.Windows.Forms.Form().Controls.Add(label);
+            label.setText("合计： 3", true);
+            label.setWidth(300);
+            Assert.Equal(300, label.Width);
+            label.setText("合计： 3", true);
+            label.setHeight(80);
+            Assert.Equal(80, label.Height);
+        }
+
+        [Fact]
         public void TableTileTextIsPaddedWithoutHanging()
         {
             Task<string> t = Task.Run(() =>

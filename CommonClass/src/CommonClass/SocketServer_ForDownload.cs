@@ -216,11 +216,29 @@ namespace CommonClass
             }
         }
 
+        // Only the pictures that the data names (dishes, adverts, receipt pictures) are served.
+        private static bool isPublishedFile(string path)
+        {
+            using (SQLiteConnection cDB = new SQLiteConnection(systemInfo.strConnection))
+            {
+                cDB.Open();
+                SQLiteCommand cm = new SQLiteCommand("select count(*) from (select picPath p from " + tableName.T_sjcp
+                    + " union select imagepath from " + tableName.T_sys_adv + " union select bmpfilepath from " + tableName.T_shouyingtiao_adv
+                    + " union select bmpfilepath from " + tableName.T_shouyingtiao_weixin + ") where p = @path", cDB);
+                cm.Parameters.AddWithValue("@path", path);
+                return 0 < Convert.ToInt32(cm.ExecuteScalar());
+            }
+        }
+
         private void readAndSend(Socket s,string path)
         {
             FileStream fs = null;
             try
             {
+                if (!isPublishedFile(path))
+                {
+                    return;
+                }
                 fs = new FileStream(path, FileMode.Open, FileAccess.Read);
             }
             catch

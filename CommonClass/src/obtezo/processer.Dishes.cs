@@ -776,13 +776,13 @@ namespace obtezo
                 return;
             }
             // Only runs after the dish row has been updated. A failure inside restorestr can
-            // happen after its delete, leaving the dish with no options.
+            // happen after its delete; the dish then stays, marked as having no options.
             if (!restorestr(id, required, ref resultData))
             {
-                sql = "delete "
+                sql = "update "
                     + CommonClass.tableName.T_sjcp +
-                    " where sjcpCode = '" + sqlText(code) + "';" +
-                    "delete " + CommonClass.tableName.T_required +
+                    " set required='0' where sjcpId=" + sqlNumber(id) + ";" +
+                    "delete from " + CommonClass.tableName.T_required +
                     " where sjcpId=" + sqlNumber(id);
                 CommonClass.SqliteClass.dbStore(
                    CommonClass.systemInfo.strConnection, sql);

@@ -58,7 +58,7 @@ namespace obtezo
             }
 
             //1、查找是否有已经存在的会员  
-            if (!isSqlId(paixuid))
+            if (!isSqlId(paixuid) || !isLiteralList(hyFieldStr.Replace("=", ",")) || !isLiteralList(hyCardFieldStr))
             {
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
@@ -116,7 +116,7 @@ namespace obtezo
             }
             else//新卡，不存在此卡
             {
-                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + cardType + "','" + escapeSqlText(cardId) + "'," + hyCardFieldStr + ",'" + checkDate + "')";
+                sql_select = "insert into " + tableName.T_hy_huiyuanka + " values ('" + escapeSqlText(cardType) + "','" + escapeSqlText(cardId) + "'," + hyCardFieldStr + ",'" + checkDate + "')";
                 sqlList.Add(sql_select);
             }
 

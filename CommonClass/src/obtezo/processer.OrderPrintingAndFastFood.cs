@@ -504,6 +504,12 @@ namespace obtezo
                 return;
             }
 
+            if (!isLiteralList(list1 + "'") || !isLiteralList(list5))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+
             List<string> sqlArray = new List<string>();
             string sql = string.Empty;
             bool isNewOrder = false;
@@ -562,6 +568,10 @@ namespace obtezo
                     string detail = list2.Substring(0, npos).Trim();
                     list2 = list2.Substring(npos + CommonClass.commonFunction.CELL_SEPARATOR.Length);
 
+                    if (!isLiteralList(detail))
+                    {
+                        throw new FormatException();
+                    }
                     detail = detail.Replace(CommonClass.systemInfo.CHECKDATE, curtime);
                     sql = "insert into " + CommonClass.tableName.T_foodListDetail + " values ('" + danhao.Replace("'", "''") + "'" + detail + ")";
                     sqlArray.Add(sql);

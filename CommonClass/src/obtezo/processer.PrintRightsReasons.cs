@@ -129,6 +129,10 @@ namespace obtezo
                     j = p_order.IndexOf(CommonClass.commonFunction.CELL_SEPARATOR);
                     string printer_order = p_order.Substring(0, j).Trim();
                     p_order = p_order.Substring(j + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(printer_order))
+                    {
+                        throw new FormatException();
+                    }
 
                     sql = "insert into " + CommonClass.tableName.T_printsetting + " values (" + printer_order + ")";
                     sqlList.Add(sql);
@@ -255,6 +259,10 @@ namespace obtezo
                     j = right_id.IndexOf(CommonClass.commonFunction.CELL_SEPARATOR);
                     string right_id2 = right_id.Substring(0, j).Trim();
                     right_id = right_id.Substring(j + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(right_id2))
+                    {
+                        throw new FormatException();
+                    }
 
                     sql = "insert into " + CommonClass.tableName.T_right_userandgroup + " values (" + right_id2 + ")";
                     sqlList.Add(sql);
@@ -356,6 +364,10 @@ namespace obtezo
                     j = right_id.IndexOf(CommonClass.commonFunction.CELL_SEPARATOR);
                     string right_id2 = right_id.Substring(0, j).Trim();
                     right_id = right_id.Substring(j + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(right_id2))
+                    {
+                        throw new FormatException();
+                    }
 
                     sql = "insert into " + CommonClass.tableName.T_right_group + " values (" + right_id2 + ")";
                     sqlList.Add(sql);

@@ -670,7 +670,7 @@ namespace obtezo
 
                     // The first value is taken as the text between the opening quote and the first
                     // "','". A row without "','" makes Substring throw, and the catch answers -3.
-                    string temp_desktopName = row.Substring(1, row.IndexOf("','") - 1);
+                    string temp_desktopName = row.Substring(1, row.IndexOf("','") - 1).Replace("''", "'");
                     if (0 > ("," + desktops_containedByLocal).IndexOf("," + temp_desktopName + ","))
                     {
                         // The CHECKDATE placeholder is replaced with the current time before
@@ -792,9 +792,10 @@ namespace obtezo
                     string row = tongbufoodtypes.Substring(0, pos_find).Trim();
                     tongbufoodtypes = tongbufoodtypes.Substring(pos_find + commonFunction.CELL_SEPARATOR.Length);
 
-                    // The first value of the row is matched against local names. For the insert
-                    // below, that first value is sjclCode.
-                    string temp_foodtypesName = row.Substring(1, row.IndexOf("','") - 1);
+                    // The second value of the row, sjclName, is matched against local names, with
+                    // its doubled quotes made single again as they are stored.
+                    int nameStart = row.IndexOf("','") + 3;
+                    string temp_foodtypesName = row.Substring(nameStart, row.IndexOf("','", nameStart) - nameStart).Replace("''", "'");
                     if (0 > ("," + foodtypes_containedByLocal).IndexOf("," + temp_foodtypesName + ","))
                     {
                         row = row.Replace(systemInfo.CHECKDATE, temp_now);

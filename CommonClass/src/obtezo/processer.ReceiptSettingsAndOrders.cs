@@ -51,6 +51,10 @@ namespace obtezo
                     string cell_string = readString.Substring(0, cell_last).Trim();
 
                     readString = readString.Substring(cell_last + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(cell_string))
+                    {
+                        throw new FormatException();
+                    }
 
                     sql = "insert into " + CommonClass.tableName.T_fuwufei + " values (" + cell_string + ")";
                     strList.Add(sql);
@@ -327,6 +331,12 @@ namespace obtezo
                 return;
             }
 
+            if (!isLiteralList(summaryString + "'") || !isLiteralList(seatIds_string))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+
             List<string> strList = new List<string>();
             string sql = string.Empty;
 
@@ -362,6 +372,10 @@ namespace obtezo
                     string seats_string_one = seats_string.Substring(0, seats_last).Trim();
 
                     seats_string = seats_string.Substring(seats_last + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(seats_string_one))
+                    {
+                        throw new FormatException();
+                    }
 
                     sql = "insert into " + CommonClass.tableName.T_order_seat + " values ('" + danhao + "'" + seats_string_one + ")";
                     strList.Add(sql);
@@ -374,7 +388,7 @@ namespace obtezo
             }
 
             //更新座位
-            sql = "update " + CommonClass.tableName.T_seat + " set workState='" + workState_string + "' where seatId in (" + seatIds_string + ")";
+            sql = "update " + CommonClass.tableName.T_seat + " set workState='" + escapeSqlText(workState_string) + "' where seatId in (" + seatIds_string + ")";
             strList.Add(sql);
 
             //开启事务
@@ -586,6 +600,13 @@ namespace obtezo
                 return;
             }
 
+            if (!isLiteralList(summaryString + "'") || !isLiteralList(payString) || !isLiteralList(desktop_string_end) || !isLiteralList(desktop_string_free)
+                || !isLiteralList(huiyuanka_string) || !isLiteralList(conzhixiaofei))
+            {
+                resultData = "-3" + CommonClass.commonFunction.SOCKET_SEPARATOR + CommonClass.commonFunction.makeJson("传递的参数无法解析！") + CommonClass.commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
+            danhao = escapeSqlText(danhao);
             string current_datetimeString = DateTime.Now.ToString(CommonClass.commonDefine.dateTime_formatString);
 
             List<string> strList = new List<string>();
@@ -654,6 +675,10 @@ namespace obtezo
                     seats.Add(desktop_string_one);
 
                     desktop_string_begin = desktop_string_begin.Substring(desktop_begin_last + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(desktop_string_one))
+                    {
+                        throw new FormatException();
+                    }
 
                     //插入seat
                     sql = "insert into " + CommonClass.tableName.T_order_seat + " values ('" + danhao + "'" + desktop_string_one + ")";
@@ -675,6 +700,10 @@ namespace obtezo
                     string food_string_one = foods_string.Substring(0, food_begin_last).Trim();
 
                     foods_string = foods_string.Substring(food_begin_last + CommonClass.commonFunction.CELL_SEPARATOR.Length);
+                    if (!isLiteralList(food_string_one))
+                    {
+                        throw new FormatException();
+                    }
 
                     food_string_one = food_string_one.Replace(CommonClass.systemInfo.CHECKDATE, current_datetimeString);
                     sql = "insert into " + CommonClass.tableName.T_foodListDetail + " values ('" + danhao + "'" + food_string_one + ")";
@@ -698,6 +727,10 @@ namespace obtezo
                     foods_tui.Add(tuicai_string_one);
 
                     foods_string_tuicai = foods_string_tuicai.Substring(tuicai_begin_last + CommonClass.commonFunction.CELL_SEPARATOR.Length).Trim();
+                    if (!isLiteralList(tuicai_string_one))
+                    {
+                        throw new FormatException();
+                    }
 
                     //插入退菜
                     tuicai_string_one = tuicai_string_one.Replace(CommonClass.systemInfo.CHECKDATE, current_datetimeString);
@@ -721,7 +754,7 @@ namespace obtezo
             //更新座位
             if (0 < desktop_string_end.Length)
             {
-                sql = "update " + CommonClass.tableName.T_seat + " set workState='" + workState_string + "' where seatId in (" + desktop_string_end + ")";
+                sql = "update " + CommonClass.tableName.T_seat + " set workState='" + escapeSqlText(workState_string) + "' where seatId in (" + desktop_string_end + ")";
                 strList.Add(sql);
             }
 

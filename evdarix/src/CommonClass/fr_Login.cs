@@ -404,7 +404,7 @@ namespace CommonClass
 			if ((bool)this.checkbox.Tag)
 			{
 				commonFunction.setToConfigFile(sysInfo.userConfigFile, "last_login_user_name", username);
-				commonFunction.setToConfigFile(sysInfo.userConfigFile, "last_login_pswd", pswd);
+				commonFunction.setToConfigFile(sysInfo.userConfigFile, "last_login_pswd", Convert.ToBase64String(ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(pswd), null, DataProtectionScope.CurrentUser)));
 				commonFunction.setToConfigFile(sysInfo.userConfigFile, "last_login_checked", true.ToString());
 			}
 			else

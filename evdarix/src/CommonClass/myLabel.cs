@@ -68,10 +68,10 @@ namespace CommonClass
         /// <param name="width"></param>
         public void setWidth(int width, bool isCanEx)
         {
-            Width = width;
-            // Set after Width. With isCanEx the label only grows to the measured text width and
-            // never goes below the requested width.
+            // Set before Width, so that auto sizing does not undo it. With isCanEx the label only
+            // grows to the measured text width and never goes below the requested width.
             AutoSize = false;//设置宽度要主动暂停自动大小的设置
+            Width = width;
             if (isCanEx)
             {
                 int w = commonFunction.widthForString(Text, Font, CreateGraphics());
@@ -104,8 +104,8 @@ namespace CommonClass
         /// <param name="height"></param>
         public void setHeight(int height)
         {
-            Height = height;
             AutoSize = false;
+            Height = height;
         }
         /// <summary>
         /// 简易设置高度的方法
