@@ -112,6 +112,32 @@ namespace tests
         }
 
         [Fact]
+        public void CategoriesSyncedDownTwiceAreAddedOnce()
+        {
+            // into an account set of its own, as the sync refuses while any table is in use
+            Assert.Equal(2, processor.create_database("sync_down.db"));
+            processor.save_database("DC_data.db" + CommonClass.commonFunction.CELL_SEPARATOR + "sync_down.db(DEFAULT)" + CommonClass.commonFunction.CELL_SEPARATOR);
+            try
+            {
+                DataTable online = new DataTable();
+                online.Columns.Add(obrotix_foodtype.foodtypename);
+                online.Columns.Add(obrotix_foodtype.checkdate);
+                online.Rows.Add("Soup", "");
+                online.Rows.Add("Chef's", "");
+                DataGridView dgv = grid(online);
+                Assert.Equal(2, processor.tongbushuju_foodtypes_fromOBROTIX(obrotix_foodtype.getNameToLocal(dgv), obrotix_foodtype.getValuesToLocal(dgv)));
+                Assert.Equal(2, processor.tongbushuju_foodtypes_fromOBROTIX(obrotix_foodtype.getNameToLocal(dgv), obrotix_foodtype.getValuesToLocal(dgv)));
+                DataTable local = new DataTable();
+                processor.getFoodType("", "", "", ref local);
+                Assert.Equal(new[] { "Chef's", "Soup" }, local.Rows.Cast<DataRow>().Select(r => r[foodtype.sjclName].ToString()).OrderBy(n => n, StringComparer.Ordinal));
+            }
+            finally
+            {
+                processor.save_database("DC_data.db(DEFAULT)" + CommonClass.commonFunction.CELL_SEPARATOR + "sync_down.db" + CommonClass.commonFunction.CELL_SEPARATOR);
+            }
+        }
+
+        [Fact]
         public void APaidShopFetchesAnOnlineOrderItsDishesAndMarksItHandled()
         {
             string shopid = bind("13800010003", "OrderShop10");

@@ -225,6 +225,11 @@ namespace obtezo
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
+            if (!isLiteralList(fieldStr))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             String strSql = "select * from " + tableName.T_hy_huiyuantype + " where typename='" + escapeSqlText(name) + "'";
             DataSet dataSet = SqliteClass.dbSelect(systemInfo.strConnection, strSql);
             if (null == dataSet)
@@ -277,7 +282,7 @@ namespace obtezo
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
             }
-            if (!isSqlId(typeId))
+            if (!isSqlId(typeId) || !isLiteralList(fieldStr.Replace("=", ",")))
             {
                 resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
                 return;
@@ -470,6 +475,11 @@ namespace obtezo
                 return;
             }
 
+            if (!isLiteralList(hhCardFieldStr) || !isLiteralList(decordFieldStr))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             List<string> sqlList = new List<string>();
             String checkDate = DateTime.Now.ToString(commonDefine.dateTime_formatString);
             string strSql;           
@@ -527,6 +537,11 @@ namespace obtezo
                 return;
             }
             
+            if (!isLiteralList(fieldStr))
+            {
+                resultData = "-3" + commonFunction.SOCKET_SEPARATOR + commonFunction.makeJson("传递的参数无法解析！") + commonFunction.SOCKET_SEPARATOR;
+                return;
+            }
             List<string> sqlList = new List<string>();            
  
             string strSql = string.Empty;
