@@ -115,8 +115,12 @@ namespace tests
         public void CategoriesSyncedDownTwiceAreAddedOnce()
         {
             // into an account set of its own, as the sync refuses while any table is in use
+            JsonData sets = new JsonData();
+            Assert.True(processor.get_database(ref sets));
+            string list = sets["message"].ToString();
+            list += list.EndsWith(CommonClass.commonFunction.CELL_SEPARATOR) ? "" : CommonClass.commonFunction.CELL_SEPARATOR;
             Assert.Equal(2, processor.create_database("sync_down.db"));
-            processor.save_database("DC_data.db" + CommonClass.commonFunction.CELL_SEPARATOR + "sync_down.db(DEFAULT)" + CommonClass.commonFunction.CELL_SEPARATOR);
+            processor.save_database(list.Replace("(DEFAULT)", "") + "sync_down.db(DEFAULT)" + CommonClass.commonFunction.CELL_SEPARATOR);
             try
             {
                 DataTable online = new DataTable();
@@ -133,7 +137,7 @@ namespace tests
             }
             finally
             {
-                processor.save_database("DC_data.db(DEFAULT)" + CommonClass.commonFunction.CELL_SEPARATOR + "sync_down.db" + CommonClass.commonFunction.CELL_SEPARATOR);
+                processor.save_database(list);
             }
         }
 
